@@ -1,0 +1,9 @@
+using System;
+
+namespace Octopus.Common.IPC
+{
+    public class IPCEventArgs : System.EventArgs
+    {
+        public NotifyMessage Message{ get; set; }
+    }
+}

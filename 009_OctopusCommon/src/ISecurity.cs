@@ -1,0 +1,29 @@
+namespace Octopus.Common
+{
+	/// <summary>
+	/// Security
+	/// </summary>
+	public interface ISecurity
+	{
+		/// <summary>
+		/// Encrypt
+		/// </summary>
+		/// <param name="plainText">plainText</param>
+		/// <returns>byte[]</returns>
+		byte[] Encrypt(string plainText);
+
+		/// <summary>
+		/// Encrypt
+		/// </summary>
+		/// <param name="data">data</param>
+		/// <returns>byte[]</returns>
+		byte[] Encrypt(byte[] data);
+
+		/// <summary>
+		/// Decrypt
+		/// </summary>
+		/// <param name="data">data</param>
+		/// <returns>byte[]</returns>
+		byte[] Decrypt(byte[] data);
+	}
+}

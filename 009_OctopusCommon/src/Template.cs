@@ -1,0 +1,9 @@
+namespace Octopus.Common
+{
+    public class Template : ITemplate
+    {
+        public Template()
+        {
+        }
+    }
+}
