@@ -14,17 +14,17 @@ namespace Octopus.Guard
 
                 switch (e.Message.ActionType)
                 {
-                    case SharedActionType.Push://add watching process
+                    case SharedActionType.PushWatchingProcess://add watching process
                         {
                             GlobalCache.PushWatchingProcess(e.Message.Id, e.Message.MessageContent);
                             break;
                         }
-                    case SharedActionType.Pop://process start sucessfully, stop watching
+                    case SharedActionType.PopWatchingProcess://process start sucessfully, stop watching
                         {
                             GlobalCache.PopWatchingProcess(e.Message.Id);
                             break;
                         }
-                    case SharedActionType.Refresh://refresh watiching process
+                    case SharedActionType.RefreshWatchingTime://refresh watiching process
                         {
                             GlobalCache.RefreshWatchingTime(e.Message.Id);
                             break;
