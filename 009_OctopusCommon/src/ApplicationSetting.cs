@@ -1,5 +1,4 @@
 using System;
-using Octopus.Common.Logging;
 using System.IO;
 
 namespace Octopus.Common

@@ -2,8 +2,6 @@ using System;
 using System.Text;
 using System.IO;
 using Octopus.Common.Serialization;
-using Octopus.Common.DTO;
-using Octopus.Common.ExceptionHandling;
 using Newtonsoft.Json;
 
 namespace Octopus.Common

@@ -26,4 +26,17 @@ namespace Octopus.Common
 		/// <returns>byte[]</returns>
 		byte[] Decrypt(byte[] data);
 	}
+
+	/// <summary>
+	/// A key that Security encrypts with: an RSA key pair or an AES key with its IV.
+	/// </summary>
+	public interface IKey
+	{
+	}
+
+	public class AESIVKey : IKey
+	{
+		public byte[] IV { get; set; }
+		public byte[] Key { get; set; }
+	}
 }

@@ -6,4 +6,8 @@ namespace Octopus.Common
         {
         }
     }
+
+    public interface ITemplate
+    {
+    }
 }
