@@ -222,6 +222,9 @@ namespace Octopus.Guard
         public static IntPtr GetMainWindowHandle(int processId)
         {
             var MainWindowHandle = IntPtr.Zero;
+            // User32 is not there under Mono: no window is found, as for a process without one.
+            if (Type.GetType("Mono.Runtime") != null)
+                return MainWindowHandle;
             NativeMethods.EnumWindows(delegate(IntPtr hWnd, IntPtr lParam)
             {
                 IntPtr remoteProcessId;
