@@ -74,7 +74,8 @@ namespace ReportExporters.WinForms
             foreach (DataColumn column in columns)
             {
                 object value = row == null ? column.ColumnName : row[column.ColumnName];
-                bool number = row != null && value is System.IConvertible && !(value is string) && !(value is bool) && !(value is System.DateTime) && !(value is System.DBNull);
+                System.TypeCode code = System.Type.GetTypeCode(value.GetType());
+                bool number = row != null && code >= System.TypeCode.SByte && code <= System.TypeCode.Decimal;
                 writer.WriteStartElement("Cell", Ns);
                 writer.WriteStartElement("Data", Ns);
                 writer.WriteAttributeString("ss", "Type", Ns, number ? "Number" : "String");
