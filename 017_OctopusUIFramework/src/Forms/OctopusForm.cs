@@ -1,0 +1,40 @@
+using System.Windows.Forms;
+
+namespace Octopus.UIFramework.Forms
+{
+    /// <summary>
+    /// 八达通窗体
+    /// </summary>
+    public class OctopusForm : Form
+    {
+        public OctopusForm()
+        {
+            OctopusWinButton = new OctopusWinButton(this);
+        }
+
+        /// <summary>
+        /// 窗体右上角的按钮
+        /// </summary>
+        public OctopusWinButton OctopusWinButton { get; private set; }
+    }
+
+    /// <summary>
+    /// 窗体的最小化、最大化、关闭按钮
+    /// </summary>
+    public class OctopusWinButton : Control
+    {
+        private readonly Form form;
+
+        public OctopusWinButton(Form form)
+        {
+            this.form = form;
+            Height = 0;
+        }
+
+        public bool ShowMax
+        {
+            get { return form.MaximizeBox; }
+            set { form.MaximizeBox = value; }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Octopus.UIFramework.Interfaces
+{
+    /// <summary>
+    /// 八达通控件
+    /// </summary>
+    public interface IOctopusControl
+    {
+    }
+}
