@@ -1,5 +1,4 @@
 using Octopus.Common;
-using Octopus.API.SDK.Entity.Task;
 
 namespace Octopus.API.SDK
 {
@@ -108,14 +107,5 @@ namespace Octopus.API.SDK
 
         /// <summary>api/security开头的请求</summary>
         public static readonly string BaseSecurityUrl = string.Format("{0}{1}", BaseUrl, "/api/security");
-    }
-
-    /// <summary>
-    /// 从URL获取TokenData时返回的错误信息
-    /// </summary>
-    public class ErrorMessage
-    {
-        public string Error { get; set; }
-        public string Error_Description { get; set; }
     }
 }

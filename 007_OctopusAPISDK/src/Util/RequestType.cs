@@ -1,0 +1,10 @@
+namespace Octopus.API.SDK.Util
+{
+    public enum RequestType
+    {
+        GET,
+        POST,
+        PUT,
+        DELETE
+    }
+}
