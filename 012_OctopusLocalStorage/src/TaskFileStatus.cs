@@ -1,0 +1,9 @@
+namespace Octopus.LocalStorage
+{
+    public enum TaskFileStatus
+    {
+        New = 1,
+        Exported = 2,
+        BackUped = 3
+    }
+}
