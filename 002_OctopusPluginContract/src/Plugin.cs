@@ -65,7 +65,8 @@ namespace Octopus.Plugin.Contract
     /// </summary>
     public enum ScheduleType{
         Daily,
-        Realtime
+        Realtime,
+        Hours
     }
 
     [Serializable]

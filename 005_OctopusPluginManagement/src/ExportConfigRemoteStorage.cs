@@ -24,7 +24,7 @@ namespace Octopus.Plugin.Management
         {
             // The ?. turns a missing reply into null, which the method passes on as null rather
             // than as an empty list.
-            List<UserConfigInfo> users = UserConfig.Instance.GetConfigListByType(TokenManager.CachedToken, (int)UserConfigurationType.LocalIterationAutomatic)?.Data;
+            List<UserConfigInfo> users = UserConfig.Instance.GetConfigListByType(TokenManager.CachedToken, (int)UserConfigurationType.ScheduledExportingConfig)?.Data;
             if (users != null)
             {
                 List<ExportConfig> configs = new List<ExportConfig>();
@@ -67,7 +67,7 @@ namespace Octopus.Plugin.Management
             // Only type and name identify the entry to remove.
             UserConfigInfo user = new UserConfigInfo()
             {
-                ConfigType = (int)UserConfigurationType.LocalIterationAutomatic,
+                ConfigType = (int)UserConfigurationType.ScheduledExportingConfig,
                 ConfigName = configName
             };
             UserConfig.Instance.RemoveConfig(TokenManager.CachedToken, user);
@@ -86,7 +86,7 @@ namespace Octopus.Plugin.Management
             {
                 Config = JsonSerialization.Instance.SerializeObject(config),
                 ConfigName = config.ConfigId,
-                ConfigType = (int)UserConfigurationType.LocalIterationAutomatic,
+                ConfigType = (int)UserConfigurationType.ScheduledExportingConfig,
             };
             var result = UserConfig.Instance.SaveConfig(TokenManager.CachedToken, userConfigInfo);
             // Returns the store's success flag.

@@ -1,7 +1,7 @@
 /*
  * Maps exporter types to the user-configuration types under which their settings are stored, and
  * back again. Both directions cover the same five pairs, so these round-trip, and any value
- * outside them falls back to SD or SDDataExport.
+ * outside them falls back to AutoExport.
  */
 using Octopus.API.SDK;
 using Octopus.Plugin.Contract;
@@ -12,29 +12,29 @@ namespace Octopus.Plugin.Management
    public class ExportTypeHelper
     {
         /// <summary>
-        /// Example: ExporterType.Excel gives ExcelDataExport, which ConvertToExporterType turns
-        /// back into Excel.
+        /// Example: ExporterType.DatabaseManual gives DatabaseManual, which ConvertToExporterType
+        /// turns back into DatabaseManual.
         /// </summary>
         public static UserConfigurationType ConvertToUserConfigType(ExporterType exproterType)
         {
             // Default for exporter types not listed below.
-            UserConfigurationType returnValue = UserConfigurationType.SDDataExport;
+            UserConfigurationType returnValue = UserConfigurationType.AutoExport;
             switch (exproterType)
             { 
-                case ExporterType.CSV:
-                    returnValue = UserConfigurationType.CSVDataExport;
+                case ExporterType.DatabaseManual:
+                    returnValue = UserConfigurationType.DatabaseManual;
                     break;
-                case ExporterType.Excel:
-                    returnValue = UserConfigurationType.ExcelDataExport;
+                case ExporterType.DatabaseAuto:
+                    returnValue = UserConfigurationType.DatabaseAuto;
                     break;
-                case ExporterType.HTML:
-                    returnValue = UserConfigurationType.HTMLDataExport;
+                case ExporterType.WebSiteManual:
+                    returnValue = UserConfigurationType.WebSiteManual;
                     break;
-                case ExporterType.Html5:
-                    returnValue = UserConfigurationType.Html5DataExport;
+                case ExporterType.WebSiteAuto:
+                    returnValue = UserConfigurationType.WebSiteAuto;
                     break;
-                case ExporterType.SD:
-                    returnValue = UserConfigurationType.SDDataExport;
+                case ExporterType.AutoExport:
+                    returnValue = UserConfigurationType.AutoExport;
                     break;
             }
             return returnValue;
@@ -42,24 +42,24 @@ namespace Octopus.Plugin.Management
 
         public static ExporterType ConvertToExporterType(UserConfigurationType userConfigType)
         {
-            // Default for configuration types not listed, LocalIterationAutomatic among them.
-            ExporterType type = ExporterType.SD;
+            // Default for configuration types not listed, ScheduledExportingConfig among them.
+            ExporterType type = ExporterType.AutoExport;
             switch (userConfigType)
             { 
-                case UserConfigurationType.CSVDataExport:
-                    type = ExporterType.CSV;
+                case UserConfigurationType.DatabaseManual:
+                    type = ExporterType.DatabaseManual;
                     break;
-                case UserConfigurationType.ExcelDataExport:
-                    type = ExporterType.Excel;
+                case UserConfigurationType.DatabaseAuto:
+                    type = ExporterType.DatabaseAuto;
                     break;
-                case UserConfigurationType.HTMLDataExport:
-                    type = ExporterType.HTML;
+                case UserConfigurationType.WebSiteManual:
+                    type = ExporterType.WebSiteManual;
                     break;
-                case UserConfigurationType.Html5DataExport:
-                    type = ExporterType.Html5;
+                case UserConfigurationType.WebSiteAuto:
+                    type = ExporterType.WebSiteAuto;
                     break;
-                case UserConfigurationType.SDDataExport:
-                    type = ExporterType.SD;
+                case UserConfigurationType.AutoExport:
+                    type = ExporterType.AutoExport;
                     break;
             }
             return type;

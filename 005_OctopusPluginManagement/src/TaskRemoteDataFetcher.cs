@@ -216,9 +216,9 @@ namespace Octopus.Plugin.Management
 					ResultModel<ExportData> data = null;
 					// Only the first page of 10 records is requested, with markAsExported false,
 					// so probing the schema marks nothing as exported.
-					if (sourceType == SourceType.AllData)
+					if (sourceType == SourceType.Server)
 						data = DataExportApiWrapper.GetAllZIPData(TokenManager.CachedToken, this.TaskId, 1, 10, false);
-					else if (sourceType == SourceType.NotExportedData)
+					else if (sourceType == SourceType.ServerAndNotExported)
 						data = DataExportApiWrapper.GetNotExportAllZIPData(TokenManager.CachedToken, this.TaskId, 1, 10, false);
 					if (data != null
 						&& ErrorMessage.Success.Equals(data.Error, StringComparison.OrdinalIgnoreCase))

@@ -4,6 +4,7 @@ namespace Octopus.API.SDK
 {
     public class ErrorMessage
     {
+        public const string Success = Constants.Success;
         public string Error { get; set; }
         public string Error_Description { get; set; }
         public bool IsSuccess
