@@ -20,6 +20,7 @@ namespace Octopus.Plugin.Contract
     /// </summary>
     public enum ExporterType
     {
+        None = 0,
         DatabaseManual = 1,
         DatabaseAuto = 2,
         WebSiteManual = 3,
@@ -144,6 +145,13 @@ namespace Octopus.Plugin.Contract
     /// The automatic export runtime combines paged data access with user settings storage and adds
     /// config saving.
     /// </summary>
+    /// <summary>
+    /// The manual export runtime: paged data access and the user's settings.
+    /// </summary>
+    public interface IManualDataExporterRuntime : IDataExporterRuntime, IUserConfigStorage
+    {
+    }
+
     public interface IAutoDataExporterRuntime : IDataExporterRuntime, IPluginRuntime, IUserConfigStorage
     {
         void SaveConfig(ExportConfig config);

@@ -53,7 +53,7 @@ namespace Octopus.DataExporter
             // The {0} slot is filled with a counter. For example, "C:\out\data.csv" becomes
             // "C:\out\data(1).csv", then "data(2).csv", and so on, until a name is found that does
             // not exist.
-            string strTemp = Path.GetDirectoryName(fileName) + "\\" + Path.GetFileNameWithoutExtension(fileName) + "({0})" + Path.GetExtension(fileName);
+            string strTemp = Path.GetDirectoryName(fileName) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(fileName) + "({0})" + Path.GetExtension(fileName);
             int i = 1;
             fileName = string.Format(strTemp, i++);
             while (System.IO.File.Exists(fileName) && i <= int.MaxValue)

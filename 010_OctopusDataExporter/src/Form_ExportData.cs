@@ -1,4 +1,3 @@
-using Octopus.Client.Serialization;
 using Octopus.DataExporter.Enum;
 using Octopus.DataExporter.Properties;
 using Octopus.Models;

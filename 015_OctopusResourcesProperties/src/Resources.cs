@@ -42,6 +42,24 @@ namespace Octopus.Resources.Properties {
             }
         }
         
+        public static string CancelTxt {
+            get {
+                return ResourceManager.GetString("CancelTxt", resourceCulture);
+            }
+        }
+        
+        public static string DataTotalCount {
+            get {
+                return ResourceManager.GetString("DataTotalCount", resourceCulture);
+            }
+        }
+        
+        public static string OperationCanceled {
+            get {
+                return ResourceManager.GetString("OperationCanceled", resourceCulture);
+            }
+        }
+        
         public static string CSVFile {
             get {
                 return ResourceManager.GetString("CSVFile", resourceCulture);

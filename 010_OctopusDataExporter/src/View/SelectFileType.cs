@@ -1,6 +1,5 @@
 using Octopus.Common;
 using Octopus.DataExporter.Enum;
-using Octopus.DataExporter.Helper;
 using Octopus.DataExporter.Properties;
 using Octopus.Models;
 using Octopus.Plugin.Contract;
@@ -142,11 +141,11 @@ namespace Octopus.DataExporter.View
 
         private void Button_OK_Click(object sender, EventArgs e)
         {
-            // Local stays Local. A remote source is resolved to All or UnExported from the radio
+            // Local stays Local. A remote source is resolved to Server or ServerAndNotExported from the radio
             // state at click time.
             if (this._sourceType != SourceType.Local)
             {
-                this._sourceType = this.Radio_AllData.Checked ? SourceType.All : SourceType.UnExported;
+                this._sourceType = this.Radio_AllData.Checked ? SourceType.Server : SourceType.ServerAndNotExported;
             }
             RadioButton radioButton = panel_selectTargetType.Controls.OfType<RadioButton>().FirstOrDefault(r => r.Checked);
             // A radio with no Tag closes this control instead of exporting. Plugin radios only
@@ -542,9 +541,9 @@ namespace Octopus.DataExporter.View
             try
             {
                 var ds = new DataSet();
-                // UnExported reads only not-yet-exported rows. All and Local both go through
+                // ServerAndNotExported reads only not-yet-exported rows. Server and Local both go through
                 // LoadDataPaged.
-                if (_sourceType == SourceType.UnExported)
+                if (_sourceType == SourceType.ServerAndNotExported)
                 {
                     _fecther.LoadNotExportedDataPaged(pageNumber, pageSize, ds, ref total, markAsExported);
                 }

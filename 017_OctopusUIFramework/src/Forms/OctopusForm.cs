@@ -16,6 +16,11 @@ namespace Octopus.UIFramework.Forms
         /// 窗体右上角的按钮
         /// </summary>
         public OctopusWinButton OctopusWinButton { get; private set; }
+
+        /// <summary>
+        /// 是否显示标题；the window's own title bar shows the caption
+        /// </summary>
+        public bool IsShowTitle { get; set; } = true;
     }
 
     /// <summary>
