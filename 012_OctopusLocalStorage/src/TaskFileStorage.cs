@@ -107,7 +107,7 @@ namespace Octopus.LocalStorage
                 return
                     Query<TaskFileInfo>(sql, new
                     {
-                        Taskid = taskId,
+                        TaskId = taskId,
                         Status = status,
                         Start = start,
                         Take = take
@@ -121,7 +121,7 @@ namespace Octopus.LocalStorage
             return
                 Query<TaskFileInfo>(sql, new
                 {
-                    Taskid = taskId,
+                    TaskId = taskId,
                     Status = status,
                     Start = start,
                     Take = take
