@@ -98,7 +98,16 @@ namespace Octopus.DataExporter.View
                     // work is attempted.
                     System.Environment.Exit(0);
                 }
-                TokenManager.GetToken(_userName, _password);
+                try
+                {
+                    TokenManager.GetToken(_userName, _password);
+                }
+                catch (API.SDK.Util.AccessException ex)
+                {
+                    // A refused user name or password ends the process too, after the server's reason.
+                    OctopusMessageBox.Show(Resources.Properties.Resources.Error, ex.Message, UIFramework.Forms.MessageType.Error);
+                    System.Environment.Exit(0);
+                }
 
                 // Plugin storage must be initialized here, before LoadPlugins queries PluginSystem
                 // on the UI thread.
