@@ -37,7 +37,20 @@ namespace Octopus.Plugin.OfficialExport2Web
                     // An unknown encoding name throws here, before any request is sent.
                     enc = Encoding.GetEncoding(encode);
                     client.Encoding = enc;
-                    responseContent = client.UploadValues(address, "POST", formData);
+                    // GET carries the values in the query string; other methods send them as a form.
+                    if (method == "GET")
+                    {
+                        var query = new StringBuilder();
+                        foreach (KeyValuePair<string, string> kp in data)
+                        {
+                            query.Append(query.Length == 0 ? "?" : "&").Append(System.Web.HttpUtility.UrlEncode(kp.Key, enc)).Append('=').Append(System.Web.HttpUtility.UrlEncode(kp.Value, enc));
+                        }
+                        responseContent = client.DownloadData(address + query);
+                    }
+                    else
+                    {
+                        responseContent = client.UploadValues(address, method, formData);
+                    }
                 }
 
                 return enc.GetString(responseContent);

@@ -399,7 +399,7 @@ namespace Octopus.Plugin.OfficialExport2Web
         }
         private void LoadConfigList()
         {
-            this.ConfigList = _runtime.GetSettingsList(ExporterType.Manually);
+            this.ConfigList = _runtime.GetSettingsList(ExporterType.WebSiteManual);
             this.NewSetting = GetCurrentConfig(true);
             this.cmbSavedSetting.Items.Clear();
             this.cmbSavedSetting.Items.Add(this.NewSetting);
@@ -471,7 +471,7 @@ namespace Octopus.Plugin.OfficialExport2Web
             ExportSettings setting = new ExportSettings()
             {
                 Name = this.txtSaveSetting.Text.Trim(),
-                ConfigType = ExporterType.Manually,
+                ConfigType = ExporterType.WebSiteManual,
                 Content = content,
             };
             // A generated config gets Id -1 and the first suffix not already used by a saved name,
@@ -582,7 +582,7 @@ namespace Octopus.Plugin.OfficialExport2Web
             if (selectedConfig != null)
             {
                 // Deletion is by name and type, not by Id.
-                _runtime.RemoveSettings(selectedConfig.Name, ExporterType.Manually);
+                _runtime.RemoveSettings(selectedConfig.Name, ExporterType.WebSiteManual);
                 this.cmbSavedSetting.Items.Remove(selectedConfig);
                 ConfigList.Remove(selectedConfig);
                 // Reselecting the placeholder raises SelectedIndexChanged, which hides the delete
