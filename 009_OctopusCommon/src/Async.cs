@@ -86,6 +86,17 @@ namespace Octopus.Common
             : this(action, completedCallback, -1, null)
         {
         }
+
+        /// <summary>
+        /// errorCallback gets the exception of a faulted action, on the worker thread.
+        /// </summary>
+        public Async(Action action, Action completedCallback, Action<Exception> errorCallback)
+            : this(action, completedCallback)
+        {
+            _errorCallback = errorCallback;
+        }
+
+        private Action<Exception> _errorCallback;
         /// <summary>
         /// A timeout of zero or less means no timer is created and Wait joins without a limit.
         /// </summary>
@@ -148,6 +159,7 @@ namespace Octopus.Common
                     // rethrown. In that case the completion callback does not run.
                     _isFaulted = true;
                     Log.Default.Error(ex);
+                    _errorCallback?.Invoke(ex);
                 }
                 finally
                 {

@@ -68,7 +68,7 @@ namespace Octopus.Plugin.OfficialExport2DB
         {
             // A config that deserializes to null leaves _exporter unset, so Export would then
             // throw.
-            _executeConfig = SerializerHelper.Deserializer<ExportDataBaseConfig>(config.ExecuteConfig);
+            _executeConfig = XmlHelper.XmlDeserialize<ExportDataBaseConfig>(config.ExecuteConfig, System.Text.Encoding.UTF8);
             if (_executeConfig != null)
             {
                 _exporter = DatabaseExporterBuilder.Create(_executeConfig.DbType);
@@ -104,11 +104,11 @@ namespace Octopus.Plugin.OfficialExport2DB
                         // or past the total it is a normal finish.
                         if (pageIndex * pageSize < totalPartNumber)
                         {
-                            LogError("ExportToDatabaseAutoPlugin Export " + Resources.FetchDataFailedExportStopedRemind);
+                            LogError("ExportToDatabaseAutoPlugin Export " + Resources.Properties.Resources.FetchDataFailedExportStopedRemind);
                         }
                         else
                         {
-                            LogInfo("ExportToDatabaseAutoPlugin Export " + Resources.Finished);
+                            LogInfo("ExportToDatabaseAutoPlugin Export " + Resources.Properties.Resources.Finished);
                         }
                         return;
                     }

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Octopus.Plugin.Contract;
 using System.Drawing;
-using Octopus.Plugin.Contract.MultiLanguage;
+using Octopus.Common;
 using Octopus.UIFramework;
 using Octopus.UIFramework.Forms;
 using Octopus.UIFramework.Controls;
@@ -12,7 +12,6 @@ using Octopus.Resources.Properties;
 using System.Drawing.Drawing2D;
 using System.Diagnostics;
 using System.Text;
-using Octopus.UIFramework.Messages;
 using Microsoft.Win32;
 using System.Management;
 

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Octopus.Plugin.Contract;
+
+namespace Octopus.Plugin.OfficialExport2DB
+{
+    /// <summary>
+    /// What the exporters of all database kinds share: the connection, the current database and
+    /// the lists of databases, tables and columns read through the provider's schema.
+    /// </summary>
+    internal abstract class BaseDatabaseExporter : BaseLogger, IDatabaseExporter
+    {
+        protected BaseDatabaseExporter(DatabaseType type)
+        {
+            Type = type;
+        }
+
+        public DatabaseType Type { get; private set; }
+
+        public string ConnectionString { get; set; }
+
+        public string TableOwner { get; set; }
+
+        protected string DatabaseName { get; set; }
+
+        protected abstract string ShowDatabasesScript { get; }
+
+        /// <summary>An open connection on the current database; the caller disposes it.</summary>
+        protected abstract IDbConnection GetConnection();
+
+        protected abstract IDbDataAdapter GetDataAdapter();
+
+        public abstract void Append(DataTable source, string target, List<DataMapping> mappings, bool ignoreErrorOnInsert);
+
+        public void Append(DataTable source, string target, List<DataMapping> mappings)
+        {
+            Append(source, target, mappings, false);
+        }
+
+        public List<string> GetDatabases()
+        {
+            return QueryFirstColumn(ShowDatabasesScript);
+        }
+
+        public void ChangeDatabase(string databaseName)
+        {
+            DatabaseName = databaseName;
+        }
+
+        public virtual List<string> GetTables()
+        {
+            using (var conn = GetConnection())
+            {
+                return ((System.Data.Common.DbConnection)conn).GetSchema("Tables").Rows.Cast<DataRow>()
+                    .Where(r => string.IsNullOrEmpty(TableOwner) || TableOwner.Equals(r[1] as string, StringComparison.OrdinalIgnoreCase))
+                    .Select(r => r["TABLE_NAME"].ToString()).ToList();
+            }
+        }
+
+        public virtual List<DatabaseColumn> GetColumns(string tableName)
+        {
+            using (var conn = GetConnection())
+            {
+                return ((System.Data.Common.DbConnection)conn).GetSchema("Columns", new[] { null, null, tableName }).Rows.Cast<DataRow>()
+                    .Where(r => r.Table.Columns.Contains("TABLE_SCHEMA") ? r["TABLE_SCHEMA"].ToString() == conn.Database || Type != DatabaseType.MySql : true)
+                    .Select(r => new DatabaseColumn { Name = r["COLUMN_NAME"].ToString(), Type = r["DATA_TYPE"].ToString() }).ToList();
+            }
+        }
+
+        /// <summary>Opens a connection; on failure message holds the reason.</summary>
+        public bool TestDbConnection(ref string message)
+        {
+            try
+            {
+                using (GetConnection())
+                {
+                    message = Resources.Properties.Resources.Success;
+                    return true;
+                }
+            }
+            catch (Exception ex)
+            {
+                LogError(ex);
+                message = ex.Message;
+                return false;
+            }
+        }
+
+        protected List<DataMapping> GetKeyFields(List<DataMapping> mappings)
+        {
+            return mappings.Where(m => m.IsKey).ToList();
+        }
+
+        /// <summary>Runs one statement with its parameters on a new connection.</summary>
+        protected void ExecuteNoQuary(string sql, List<IDbDataParameter> parameters)
+        {
+            using (var conn = GetConnection())
+            using (var cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                parameters.ForEach(p => cmd.Parameters.Add(p));
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        private List<string> QueryFirstColumn(string sql)
+        {
+            using (var conn = GetConnection())
+            using (var cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                var result = new List<string>();
+                using (var reader = cmd.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        result.Add(reader.GetValue(0).ToString());
+                    }
+                }
+                return result;
+            }
+        }
+    }
+}
