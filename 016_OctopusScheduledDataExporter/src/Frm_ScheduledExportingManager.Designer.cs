@@ -55,7 +55,7 @@ namespace Octopus.ScheduledDataExporter
             // 
             this.notifyIcon1.BalloonTipIcon = System.Windows.Forms.ToolTipIcon.Info;
             this.notifyIcon1.BalloonTipTitle = "八爪鱼定时导出工具";
-            this.notifyIcon1.Icon = ((System.Drawing.Icon)(resources.GetObject("notifyIcon1.Icon")));
+            this.notifyIcon1.Icon = System.Drawing.SystemIcons.Application;
             this.notifyIcon1.Text = "八爪鱼定时导出工具";
             this.notifyIcon1.Visible = true;
             this.notifyIcon1.DoubleClick += new System.EventHandler(this.notifyIcon1_DoubleClick);

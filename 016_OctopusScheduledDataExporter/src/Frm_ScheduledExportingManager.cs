@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Octopus.Client;
 using Octopus.Common.IPC;
 using Octopus.Plugin.Contract;
 using Octopus.Plugin.Management;

@@ -21,6 +21,18 @@ namespace Octopus.UIFramework.Forms
         /// 是否显示标题；the window's own title bar shows the caption
         /// </summary>
         public bool IsShowTitle { get; set; } = true;
+
+        /// <summary>
+        /// 标题的对齐方式
+        /// </summary>
+        public TextAlign TextAlign { get; set; }
+    }
+
+    public enum TextAlign
+    {
+        Left,
+        Center,
+        Right
     }
 
     /// <summary>
