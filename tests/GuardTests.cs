@@ -23,13 +23,17 @@ namespace Octopus.Tests
         }
 
         [Test]
-        public void GuardRestartsAWatchedProcessThatDidNotShowAWindow()
+        public void GuardRestartsAWatchedProcessThatDidNotShowAWindowAndRefusesASecondGuard()
         {
             string guard = Path.Combine(TestContext.CurrentContext.TestDirectory, "Octopus.Guard.exe");
             var watched = Process.Start("/bin/sleep", "301");
             var first = StartMono(guard, watched.Id + " /bin/sleep 302");
             try
             {
+                Thread.Sleep(3000);
+                var second = StartMono(guard, watched.Id + " /bin/sleep 303");
+                Assert.IsTrue(second.WaitForExit(20000));
+                Assert.AreEqual(1, second.ExitCode, "a second Guard is refused");
                 Assert.IsTrue(watched.WaitForExit(30000), "the watched process is killed");
                 Thread.Sleep(2000);
                 Assert.AreEqual(1, SleepsWith("302").Length, "and started again");

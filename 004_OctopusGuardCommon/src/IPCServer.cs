@@ -46,7 +46,31 @@ namespace Octopus.Guard.Common
         public bool ExistChannel(string channelName)
         {
             bool isExist = ChannelServices.RegisteredChannels.ToList().Exists(c => c.ChannelName == channelName);
-            return isExist;
+            return isExist || IsServedByAnotherProcess(channelName);
+        }
+
+        /// <summary>
+        /// Another process's channel is found by asking its shared memory for the status.
+        /// </summary>
+        private static bool IsServedByAnotherProcess(string channelName)
+        {
+            // The client channel is registered only for the question, so the server channel can
+            // be registered afterwards.
+            var client = new IpcClientChannel();
+            ChannelServices.RegisterChannel(client, false);
+            try
+            {
+                new IPCClient().GetChannelDataStatus(channelName);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            finally
+            {
+                ChannelServices.UnregisterChannel(client);
+            }
         }
 
         /// <summary>
