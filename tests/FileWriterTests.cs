@@ -10,6 +10,11 @@ namespace Octopus.Tests
     [TestFixture]
     public class FileWriterTests
     {
+        private static string _uri;
+
+        /// <summary>The writer's IPC server can be started once per process.</summary>
+        private static string Uri => _uri ?? (_uri = FileWriterWrapper.StartIpcServer());
+
         [Test]
         public void WriterProcessWritesTheTableSharedOverIpc()
         {
@@ -22,13 +27,33 @@ namespace Octopus.Tests
             string target = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
             int duplicateIndex = 0;
 
-            string uri = FileWriterWrapper.StartIpcServer();
+            string uri = Uri;
             FileWriterWrapper.WriteFile(table, target, FileType.Excel2003, uri, ref duplicateIndex);
 
             Assert.IsTrue(FileSource.Status);
             string written = File.ReadAllText(target);
             StringAssert.Contains("Price", written);
             StringAssert.Contains("pear", written);
+        }
+
+        [Test]
+        public void WriterProgramPrintsItsCompletionLine()
+        {
+            var table = new DataTable("rows");
+            table.Columns.Add("Name");
+            table.Rows.Add("plum");
+            FileSource.Target = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            FileSource.FileType = FileType.Excel2007;
+            FileSource.Data = table;
+            string uri = Uri;
+            var writer = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono",
+                "\"" + Path.Combine(TestContext.CurrentContext.TestDirectory, "Octopus.FileWriter.exe") + "\" \"" + uri + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true });
+            writer.StandardInput.Close();
+            string output = writer.StandardOutput.ReadToEnd();
+            Assert.IsTrue(writer.WaitForExit(30000));
+            StringAssert.Contains("Mission Complete!", output);
+            Assert.IsTrue(File.Exists(FileSource.Target));
         }
     }
 }
