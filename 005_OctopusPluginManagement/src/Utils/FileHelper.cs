@@ -392,11 +392,13 @@ namespace Octopus.Plugin.Management.Utils
         {
             try
             {
-                // Explorer is started only for an existing folder; a missing folder is skipped
+                // The file manager is started only for an existing folder; a missing folder is skipped
                 // without logging.
                 if (System.IO.Directory.Exists(dirPath))
                 {
-                    System.Diagnostics.Process.Start("explorer.exe", dirPath);
+                    // The folder itself is opened by the system's file manager: Explorer on Windows,
+                    // xdg-open under Mono.
+                    System.Diagnostics.Process.Start(dirPath);
                 }
             }
             catch (Exception ex)
