@@ -54,7 +54,7 @@ namespace Octopus.Plugin.OfficialExport2DB
             using (var conn = GetConnection())
             {
                 return ((System.Data.Common.DbConnection)conn).GetSchema("Tables").Rows.Cast<DataRow>()
-                    .Where(r => string.IsNullOrEmpty(TableOwner) || TableOwner.Equals(r[1] as string, StringComparison.OrdinalIgnoreCase))
+                    .Where(r => InDatabase(r, conn.Database) && (string.IsNullOrEmpty(TableOwner) || TableOwner.Equals(r[1] as string, StringComparison.OrdinalIgnoreCase)))
                     .Select(r => r["TABLE_NAME"].ToString()).ToList();
             }
         }
@@ -64,9 +64,17 @@ namespace Octopus.Plugin.OfficialExport2DB
             using (var conn = GetConnection())
             {
                 return ((System.Data.Common.DbConnection)conn).GetSchema("Columns", new[] { null, null, tableName }).Rows.Cast<DataRow>()
-                    .Where(r => r.Table.Columns.Contains("TABLE_SCHEMA") ? r["TABLE_SCHEMA"].ToString() == conn.Database || Type != DatabaseType.MySql : true)
+                    .Where(r => InDatabase(r, conn.Database))
                     .Select(r => new DatabaseColumn { Name = r["COLUMN_NAME"].ToString(), Type = r["DATA_TYPE"].ToString() }).ToList();
             }
+        }
+
+        /// <summary>
+        /// The schema lists name the database as the catalog (SQL Server) or as the schema (MySQL).
+        /// </summary>
+        private static bool InDatabase(DataRow row, string database)
+        {
+            return new[] { "TABLE_CATALOG", "TABLE_SCHEMA" }.Any(c => row.Table.Columns.Contains(c) && database.Equals(row[c] as string, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>Opens a connection; on failure message holds the reason.</summary>

@@ -743,6 +743,11 @@ namespace Octopus.Plugin.OfficialExport2DB
         {
             // Returns the AddressWidth text, "32" or "64". With several processors the last one
             // wins, and with none the result is null.
+            // Mono has no WMI; there the width of the operating system stands for it.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                return Environment.Is64BitOperatingSystem ? "64" : "32";
+            }
             ConnectionOptions Conn = new ConnectionOptions();
             ManagementScope Scope = new ManagementScope(@"\\localhost", Conn);
             ObjectQuery Query = new ObjectQuery("select AddressWidth from Win32_Processor");

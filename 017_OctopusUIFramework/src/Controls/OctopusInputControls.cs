@@ -29,6 +29,20 @@ namespace Octopus.UIFramework.Controls
         public OctopusLinkSize FontSize { get; set; }
 
         public OctopusLinkWeight FontWeight { get; set; }
+
+        /// <summary>
+        /// 自绘下拉项：the items' text, on the selection colour when selected
+        /// </summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0)
+            {
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+            }
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
     }
 
     /// <summary>
