@@ -124,5 +124,24 @@ namespace Octopus.Tests
             var refused = Assert.Throws<AccessException>(() => TokenManager.GetToken("demo", "wrong"));
             Assert.AreEqual("invalid_grant", refused.Error);
         }
+
+        [Test]
+        public void ChooserSavesListsAndRemovesPluginSettingsByType()
+        {
+            Environment.CurrentDirectory = TestContext.CurrentContext.TestDirectory;
+            var chooser = new Octopus.DataExporter.View.SelectFileType();
+            chooser.LoadControl("task-1", "Shop", SourceType.Server, false, "demo", "demo-password", null);
+            for (int i = 0; i < 100 && !PluginSystem.IsInitialized; i++)
+            {
+                Thread.Sleep(100);
+            }
+            Thread.Sleep(500);
+            string name = Guid.NewGuid().ToString();
+            Assert.AreEqual(1, chooser.SaveSettings(new Octopus.Plugin.Contract.ExportSettings { ConfigType = Octopus.Plugin.Contract.ExporterType.WebSiteManual, Name = name, Content = "<x/>" }));
+            Assert.IsTrue(chooser.GetSettingsList(Octopus.Plugin.Contract.ExporterType.WebSiteManual).Any(c => c.Name == name && c.Content == "<x/>"));
+            Assert.IsFalse((chooser.GetSettingsList(Octopus.Plugin.Contract.ExporterType.DatabaseManual) ?? new List<Octopus.Plugin.Contract.ExportSettings>()).Any(c => c.Name == name));
+            chooser.RemoveSettings(name, Octopus.Plugin.Contract.ExporterType.WebSiteManual);
+            Assert.IsFalse((chooser.GetSettingsList(Octopus.Plugin.Contract.ExporterType.WebSiteManual) ?? new List<Octopus.Plugin.Contract.ExportSettings>()).Any(c => c.Name == name));
+        }
     }
 }
