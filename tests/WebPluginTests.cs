@@ -5,6 +5,7 @@ using System.Net;
 using System.Threading.Tasks;
 using System.Web;
 using NUnit.Framework;
+using Octopus.Plugin.Contract;
 using Octopus.Plugin.OfficialExport2Web;
 
 namespace Octopus.Tests
@@ -18,15 +19,21 @@ namespace Octopus.Tests
             public void Display(int code, string message) { Answers.Add(message); }
         }
 
-        /// <summary>Publishes two rows and returns, per request, its method and the values it carried.</summary>
-        private static List<string> Publish(IWebPublisher publisher)
+        private static DataTable Rows()
         {
             var table = new DataTable();
             table.Columns.Add("Title");
             table.Columns.Add("Price");
             table.Rows.Add("kettle", "19.90");
             table.Rows.Add("mug & cup", "4.50");
-            var mappings = new List<DataMapping> { new DataMapping { SourceField = "Title", TargetField = "name" }, new DataMapping { SourceField = "Price", TargetField = "price" } };
+            return table;
+        }
+
+        private static readonly List<DataMapping> Mappings = new List<DataMapping> { new DataMapping { SourceField = "Title", TargetField = "name" }, new DataMapping { SourceField = "Price", TargetField = "price" } };
+
+        /// <summary>Runs send and returns, per request it made, its method and the values it carried.</summary>
+        private static List<string> Receive(System.Action send)
+        {
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:8092/publish/");
             listener.Start();
@@ -44,10 +51,16 @@ namespace Octopus.Tests
                     context.Response.Close();
                 }
             });
-            var render = new Render();
-            publisher.Publish(table, mappings, new Dictionary<string, string> { { "category", "7" } }, "http://127.0.0.1:8092/publish/", "secret", "utf-8", render);
+            send();
             server.Wait();
             listener.Stop();
+            return received;
+        }
+
+        private static List<string> Publish(IWebPublisher publisher)
+        {
+            var render = new Render();
+            var received = Receive(() => publisher.Publish(Rows(), Mappings, new Dictionary<string, string> { { "category", "7" } }, "http://127.0.0.1:8092/publish/", "secret", "utf-8", render));
             CollectionAssert.AreEqual(new[] { "ok 0", "ok 1" }, render.Answers);
             return received;
         }
@@ -62,6 +75,30 @@ namespace Octopus.Tests
         public void GetSendsEachRowInTheQuery()
         {
             CollectionAssert.AreEqual(new[] { "GET kettle 19.90 7 secret", "GET mug & cup 4.50 7 secret" }, Publish(new WebGetPublisher()));
+        }
+
+        private class Runtime : IAutoDataExporterRuntime
+        {
+            public DataTable GetDataPaged(int pageNumber, ref int total, bool markAsExported) { total = 2; return pageNumber == 1 ? Rows() : Rows().Clone(); }
+            public List<DataColumn> GetSchema() { return null; }
+            public void Finished() { }
+            public int SaveSettings(ExportSettings settings) { return 0; }
+            public List<ExportSettings> GetSettingsList(ExporterType type) { return null; }
+            public void RemoveSettings(string configName, ExporterType type) { }
+            public void SaveConfig(ExportConfig config) { }
+            public void FinishConfig() { }
+        }
+
+        [Test]
+        public void AutoPluginPostsTheRowsToTheSavedAddress()
+        {
+            IAutoExportPlugin registered = new ExportToWebAutoPlugin();
+            registered.SetPluginContainer(new Runtime());
+            var plugin = (IAutoExportPlugin)registered.Clone();
+            var settings = new ManualExportSettings { ApiAddress = "http://127.0.0.1:8092/publish/", Password = "secret", CategoryId = "7", Mappings = Mappings };
+            plugin.Intialize(new ExportConfig { ExecuteConfig = XmlHelper.XmlSerialize(settings, System.Text.Encoding.UTF8) });
+            var received = Receive(plugin.Export);
+            CollectionAssert.AreEqual(new[] { "POST kettle 19.90  secret", "POST mug & cup 4.50  secret" }, received);
         }
     }
 }

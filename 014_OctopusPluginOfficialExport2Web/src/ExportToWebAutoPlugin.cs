@@ -1,43 +1,98 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Text;
 using System.Windows.Forms;
-using System.IO.Compression;
 using Octopus.Plugin.Contract;
 
 namespace Octopus.Plugin.OfficialExport2Web
 {
-    public class ExportToWebAutoPlugin : BaseLogger, IAutoExportPlugin, IDataExportPlugin, IPlugin, ICloneable
+    /// <summary>
+    /// Publishes the rows not yet exported to the saved web address, page by page, each row as a
+    /// POST like the manual wizard does.
+    /// </summary>
+    public class ExportToWebAutoPlugin : BaseLogger, IAutoExportPlugin, IDataExportPlugin, IPlugin, ICloneable, IResponseRender
     {
-        /// <summary>
-        /// Every member of this class throws NotImplementedException. Callers must not obtain the
-        /// config wizard, initialize, export, clone or get the runtime from it.
-        /// </summary>
+        private IAutoDataExporterRuntime Runtime;
+        private ManualExportSettings _settings;
+
         public UserControl GetConfigWizard()
         {
-            throw new System.NotImplementedException("暂未实现");
+            return new XAutoExportToWebWizard(Runtime);
         }
 
         public void Intialize(ExportConfig config)
         {
-            throw new System.NotImplementedException("暂未实现");
+            _settings = XmlHelper.XmlDeserialize<ManualExportSettings>(config.ExecuteConfig, Encoding.UTF8);
         }
 
         public void Export()
         {
-            throw new System.NotImplementedException("暂未实现");
+            int total = 0;
+            int published = 0;
+            var fixInfo = new Dictionary<string, string>();
+            if (!string.IsNullOrEmpty(_settings.CategoryId))
+            {
+                fixInfo["fid"] = _settings.CategoryId;
+            }
+            if (!string.IsNullOrEmpty(_settings.UserName))
+            {
+                fixInfo["username"] = _settings.UserName;
+            }
+            for (int page = 1; page == 1 || published < total; page++)
+            {
+                DataTable rows = Runtime.GetDataPaged(page, ref total, true);
+                if (rows == null || rows.Rows.Count == 0)
+                {
+                    break;
+                }
+                try
+                {
+                    new WebPostPublisher().Publish(rows, _settings.Mappings, fixInfo, _settings.ApiAddress, _settings.Password, "utf-8", this);
+                }
+                catch (Exception ex)
+                {
+                    LogError(ex);
+                    return;
+                }
+                published += rows.Rows.Count;
+                Runtime.Finished();
+            }
+            LogInfo(string.Format("AutoExporter publishes {0} row(s) to {1}.", published, _settings.ApiAddress));
         }
+
+        public void Display(int code, string message)
+        {
+            LogInfo(message);
+        }
+
         public IDataExporterRuntime GetPluginRuntime()
         {
-            throw new System.NotImplementedException("暂未实现");
+            return Runtime;
         }
 
         public void SetPluginContainer(IPluginRuntime container)
         {
-            throw new System.NotImplementedException("暂未实现");
+            if (container == null)
+            {
+                throw new NullReferenceException("插件容器不可为空");
+            }
+            Runtime = container as IAutoDataExporterRuntime;
+            if (Runtime == null)
+            {
+                throw new ArgumentException("容器必须是 Octopus.Plugin.Contract.IAutoDataExporterRuntime");
+            }
         }
 
+        /// <summary>The clone shares the logger and runtime; Intialize gives it its config.</summary>
         public object Clone()
         {
-            throw new System.NotImplementedException("暂未实现");
+            var newObject = new ExportToWebAutoPlugin { Logger = Logger };
+            if (Runtime != null)
+            {
+                newObject.SetPluginContainer(Runtime);
+            }
+            return newObject;
         }
     }
 }
