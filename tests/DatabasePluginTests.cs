@@ -15,32 +15,6 @@ namespace Octopus.Tests
     {
         private const string Server = "Server=localhost;Port=3306;Uid=octopus;Pwd=octopus-password;charset=utf8 ";
 
-        /// <summary>Hands out one page of rows, then none, as the exporter window does.</summary>
-        private class Runtime : IAutoDataExporterRuntime
-        {
-            public int FinishedPages;
-            public DataTable GetDataPaged(int pageNumber, ref int total, bool markAsExported)
-            {
-                var table = new DataTable();
-                table.Columns.Add("Title");
-                table.Columns.Add("Price");
-                if (pageNumber == 1)
-                {
-                    table.Rows.Add("kettle", "19.90");
-                    table.Rows.Add("mug 'large'", "4.50");
-                }
-                total = 2;
-                return table;
-            }
-            public List<DataColumn> GetSchema() { return null; }
-            public void Finished() { FinishedPages++; }
-            public int SaveSettings(ExportSettings settings) { return 0; }
-            public List<ExportSettings> GetSettingsList(ExporterType type) { return null; }
-            public void RemoveSettings(string configName, ExporterType type) { }
-            public void SaveConfig(ExportConfig config) { }
-            public void FinishConfig() { }
-        }
-
         [Test]
         public void AutoExportWritesTheRowsIntoAMariaDbTable()
         {
@@ -55,7 +29,12 @@ namespace Octopus.Tests
                 DbType = DatabaseType.MySql, ConnectionString = Server, DataBase = database, Target = "goods",
                 Mappings = new List<DataMapping> { new DataMapping { SourceField = "Title", TargetField = "name" }, new DataMapping { SourceField = "Price", TargetField = "price" } }
             };
-            var runtime = new Runtime();
+            var rows = new DataTable();
+            rows.Columns.Add("Title");
+            rows.Columns.Add("Price");
+            rows.Rows.Add("kettle", "19.90");
+            rows.Rows.Add("mug 'large'", "4.50");
+            var runtime = new PagedRuntime(rows);
             IAutoExportPlugin plugin = new ExportToDatabaseAutoPlugin();
             plugin.SetPluginContainer(runtime);
             plugin.Intialize(new ExportConfig { ExecuteConfig = XmlHelper.XmlSerialize(config, Encoding.UTF8) });

@@ -77,23 +77,11 @@ namespace Octopus.Tests
             CollectionAssert.AreEqual(new[] { "GET kettle 19.90 7 secret", "GET mug & cup 4.50 7 secret" }, Publish(new WebGetPublisher()));
         }
 
-        private class Runtime : IAutoDataExporterRuntime
-        {
-            public DataTable GetDataPaged(int pageNumber, ref int total, bool markAsExported) { total = 2; return pageNumber == 1 ? Rows() : Rows().Clone(); }
-            public List<DataColumn> GetSchema() { return null; }
-            public void Finished() { }
-            public int SaveSettings(ExportSettings settings) { return 0; }
-            public List<ExportSettings> GetSettingsList(ExporterType type) { return null; }
-            public void RemoveSettings(string configName, ExporterType type) { }
-            public void SaveConfig(ExportConfig config) { }
-            public void FinishConfig() { }
-        }
-
         [Test]
         public void AutoPluginPostsTheRowsToTheSavedAddress()
         {
             IAutoExportPlugin registered = new ExportToWebAutoPlugin();
-            registered.SetPluginContainer(new Runtime());
+            registered.SetPluginContainer(new PagedRuntime(Rows()));
             var plugin = (IAutoExportPlugin)registered.Clone();
             var settings = new ManualExportSettings { ApiAddress = "http://127.0.0.1:8092/publish/", Password = "secret", CategoryId = "7", Mappings = Mappings };
             plugin.Intialize(new ExportConfig { ExecuteConfig = XmlHelper.XmlSerialize(settings, System.Text.Encoding.UTF8) });
