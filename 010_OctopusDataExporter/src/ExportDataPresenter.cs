@@ -20,8 +20,6 @@ namespace Octopus.DataExporter
         private const int PageSize = 1000;
 
         private readonly IExportDataView _view;
-        private readonly string _taskId;
-        private readonly string _taskName;
         private readonly SourceType _source;
         private readonly FileType _fileType;
         private readonly ITaskDataFetcher _fetcher;
@@ -30,8 +28,6 @@ namespace Octopus.DataExporter
         public ExportDataPresenter(IExportDataView view, string taskId, string taskName, string target, SourceType source, FileType fileType, ITaskDataFetcher fetcher)
         {
             _view = view;
-            _taskId = taskId;
-            _taskName = taskName;
             _source = source;
             _fileType = fileType;
             _fetcher = fetcher;
@@ -49,12 +45,13 @@ namespace Octopus.DataExporter
         {
             int total = 0;
             LoadPage(1, 1, new DataSet(), ref total);
-            if (total <= 0)
-            {
-                return 0;
-            }
+            return FileCount(total);
+        }
+
+        private int FileCount(int total)
+        {
             int rowsPerFile = RowsPerFile;
-            return (int)((total + (long)rowsPerFile - 1) / rowsPerFile);
+            return total <= 0 ? 0 : (int)((total + (long)rowsPerFile - 1) / rowsPerFile);
         }
 
         public void StartExportAsync()
@@ -127,11 +124,7 @@ namespace Octopus.DataExporter
         {
             try
             {
-                bool multiFile = GetExportStrategy() > 1;
-                if (!multiFile && File.Exists(FileName))
-                {
-                    File.Delete(FileName);
-                }
+                bool multiFile = false;
                 int total = 0;
                 int exported = 0;
                 DataTable buffer = null;
@@ -139,6 +132,15 @@ namespace Octopus.DataExporter
                 {
                     var data = new DataSet();
                     LoadPage(page, PageSize, data, ref total);
+                    if (page == 1)
+                    {
+                        // The first page tells the total, so whether the rows fill several files.
+                        multiFile = FileCount(total) > 1;
+                        if (!multiFile && File.Exists(FileName))
+                        {
+                            File.Delete(FileName);
+                        }
+                    }
                     if (data.Tables.Count == 0 || data.Tables[0].Rows.Count == 0)
                     {
                         break;
