@@ -143,5 +143,34 @@ namespace Octopus.Tests
             chooser.RemoveSettings(name, Octopus.Plugin.Contract.ExporterType.WebSiteManual);
             Assert.IsFalse((chooser.GetSettingsList(Octopus.Plugin.Contract.ExporterType.WebSiteManual) ?? new List<Octopus.Plugin.Contract.ExportSettings>()).Any(c => c.Name == name));
         }
+
+        [Test]
+        public void TheMainApplicationAsksTheWindowForItsStatusThenClosesIt()
+        {
+            // the window runs in a domain of its own, with a config that points it at the API stand-in
+            string folder = TestContext.CurrentContext.TestDirectory, config = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".config");
+            File.WriteAllText(config, File.ReadAllText(Path.Combine(folder, "Octopus.DataExporter.exe.config")).Replace("http://127.0.0.1:8085", ApiStandIn.Url));
+            var domain = AppDomain.CreateDomain("window", null, new AppDomainSetup { ApplicationBase = folder, ConfigurationFile = config });
+            var window = new Thread(() => domain.ExecuteAssembly(Path.Combine(folder, "Octopus.DataExporter.exe"), new[] { "task-1", "Shop", "Server", "demo", "demo-password", "false", "", "test-key" }));
+            window.SetApartmentState(ApartmentState.STA);
+            window.Start();
+            Func<string, string> ask = action =>
+            {
+                var mainApplication = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono",
+                    "\"" + Path.Combine(folder, "Octopus.Examples.exe") + "\" window test-key " + action) { UseShellExecute = false, RedirectStandardOutput = true });
+                string reply = mainApplication.StandardOutput.ReadToEnd().Trim();
+                mainApplication.WaitForExit();
+                return reply;
+            };
+            string status = "";
+            for (int i = 0; i < 40 && status == ""; i++)
+            {
+                Thread.Sleep(500);
+                status = ask("ExportProcessStatus");
+            }
+            Assert.AreEqual("None", status, "asked before OK");
+            Assert.AreEqual("None", ask("CloseExportProcess"));
+            Assert.IsTrue(window.Join(20000), "the window closes and the program ends");
+        }
     }
 }

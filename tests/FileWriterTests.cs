@@ -37,23 +37,21 @@ namespace Octopus.Tests
         }
 
         [Test]
-        public void WriterProgramPrintsItsCompletionLine()
+        public void WriterProgramEndsWithExitCodeZeroOnceTheFileHoldsTheRows()
         {
             var table = new DataTable("rows");
             table.Columns.Add("Name");
             table.Rows.Add("plum");
-            FileSource.Target = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
-            FileSource.FileType = FileType.Excel2007;
+            FileSource.Target = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
+            FileSource.FileType = FileType.Excel2003;
             FileSource.Data = table;
             string uri = Uri;
             var writer = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono",
                 "\"" + Path.Combine(TestContext.CurrentContext.TestDirectory, "Octopus.FileWriter.exe") + "\" \"" + uri + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true });
-            writer.StandardInput.Close();
-            string output = writer.StandardOutput.ReadToEnd();
+            { UseShellExecute = false });
             Assert.IsTrue(writer.WaitForExit(30000));
-            StringAssert.Contains("Mission Complete!", output);
-            Assert.IsTrue(File.Exists(FileSource.Target));
+            Assert.AreEqual(0, writer.ExitCode);
+            StringAssert.Contains("plum", File.ReadAllText(FileSource.Target));
         }
     }
 }

@@ -22,12 +22,12 @@ namespace Octopus.DataExporter
                 switch (ipcEventArg.Message.ActionType)
                 {
 
-                    case SharedActionType.CancelExport:
+                    case SharedActionType.CloseExportProcess:
                         if (GlobalCache.CurrentForm != null)
                         {
                             var cancelNotify = new NotifyMessage
                                                    {
-                                                       ActionType = SharedActionType.CancelExport,
+                                                       ActionType = SharedActionType.CloseExportProcess,
                                                        Id = ipcKey,
                                                        MessageContent = ExportCloseStatus.CancelCloseForm
                                                                .ToString()
@@ -56,13 +56,13 @@ namespace Octopus.DataExporter
 
                         break;
 
-                      case SharedActionType.NotifyExportStatus:
+                      case SharedActionType.ExportProcessStatus:
                         // This status is sent even when CurrentForm is null. Only the close step
                         // below uses the form.
                         var exportStatus = GlobalCache.IsFinished ? ExportStatus.Success : ExportStatus.Failed;
                         var statusNotify = new NotifyMessage
                                                {
-                                                   ActionType = SharedActionType.NotifyExportStatus,
+                                                   ActionType = SharedActionType.ExportProcessStatus,
                                                    Id = ipcKey,
                                                    MessageContent = exportStatus.ToString()
                                                };

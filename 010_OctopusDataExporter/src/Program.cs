@@ -10,14 +10,14 @@ namespace Octopus.DataExporter
     {
         /// <summary>
         /// Opens the export type chooser for a task:
-        /// taskId taskName Local|Server|ServerAndNotExported userName password [excludeDuplicate] [columns]
+        /// taskId taskName Local|Server|ServerAndNotExported userName password [excludeDuplicate] [columns] [ipcKey]
         /// </summary>
         [STAThread]
         static void Main(string[] args)
         {
             if (args.Length < 5)
             {
-                Console.Error.WriteLine("usage: Octopus.DataExporter.exe taskId taskName Local|Server|ServerAndNotExported userName password [excludeDuplicate] [columns]");
+                Console.Error.WriteLine("usage: Octopus.DataExporter.exe taskId taskName Local|Server|ServerAndNotExported userName password [excludeDuplicate] [columns] [ipcKey]");
                 return;
             }
             var selectFileType = new SelectFileType();
@@ -27,7 +27,16 @@ namespace Octopus.DataExporter
                 args.Length > 5 && bool.Parse(args[5]), args[3], args[4], args.Length > 6 ? args[6] : null);
             form.Text = selectFileType.Text;
             GlobalCache.CurrentForm = form;
+            // The main application's key: it asks this window for the export's status or closes it.
+            if (args.Length > 7)
+            {
+                IPCHelper.StartIPCServer(args[7]);
+            }
             Application.Run(form);
+            if (args.Length > 7)
+            {
+                IPCHelper.StopIPCServer();
+            }
         }
     }
 }

@@ -12,6 +12,10 @@ namespace Octopus.Models.Exports
         /// <summary>
         /// 导出失败时关闭
         /// </summary>
-        Failed = 1
+        Failed = 1,
+        /// <summary>
+        /// 导出中取消并关闭窗口
+        /// </summary>
+        CancelCloseForm = 2
     }
 }

@@ -16,6 +16,14 @@ namespace Octopus.Models.Exports
         /// <summary>
         /// 导出成功
         /// </summary>
-        Success = 2
+        Success = 2,
+        /// <summary>
+        /// 导出失败
+        /// </summary>
+        Failed = 3,
+        /// <summary>
+        /// 未点击确定，没有导出
+        /// </summary>
+        None = 4
     }
 }

@@ -38,7 +38,8 @@ namespace Octopus.DataExporter.Library.Tools
 
         /// <summary>
         /// Entry point for the child process. It pulls the schema and rows, writes the file and
-        /// reports the result through Notify; the parent reads the outcome from FileSource.Status.
+        /// reports the result through Notify. It then ends the process with exit code 0 on every
+        /// path.
         /// </summary>
         public static void WriteFile(string channelUri)
         {
@@ -108,6 +109,9 @@ namespace Octopus.DataExporter.Library.Tools
             {
                 Console.WriteLine(ex.Message);
             }
+
+            // The parent reads the outcome from FileSource.Status, not from this exit code.
+            Environment.Exit(0);
         }
 
         

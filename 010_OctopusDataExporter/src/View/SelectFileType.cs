@@ -194,6 +194,7 @@ namespace Octopus.DataExporter.View
                 // The host form is hidden before the modal plugin dialog opens. Nothing in this
                 // method shows it again.
                 this.FindForm().Hide();
+                GlobalCache.CurrentForm = pluginForm;
                 pluginForm.ShowDialog();
                 #endregion
             }
