@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Text;
+using System.Threading;
+using System.Windows.Forms;
 using MySqlConnector;
 using NUnit.Framework;
 using Octopus.Plugin.Contract;
@@ -54,13 +57,67 @@ namespace Octopus.Tests
         }
 
         [Test]
-        public void AWrongPasswordFailsTheConnectionTestWithTheServersReason()
+        public void TheConnectionTestSaysSoForAGoodPasswordAndGivesTheServersReasonForAWrongOne()
         {
             var exporter = DatabaseExporterBuilder.Create(DatabaseType.MySql);
-            exporter.ConnectionString = Server.Replace("octopus-password", "wrong");
+            exporter.ConnectionString = Server;
             string message = "";
+            Assert.IsTrue(exporter.TestDbConnection(ref message));
+            Assert.AreEqual("Connected successfully.", message);
+            exporter.ConnectionString = Server.Replace("octopus-password", "wrong");
             Assert.IsFalse(exporter.TestDbConnection(ref message));
             StringAssert.Contains("Access denied", message);
+        }
+
+        [Test]
+        public void ASavedSettingPickedAgainRestoresItsDatabaseAndTheWizardWritesTheTasksRows()
+        {
+            string database = "octopus_test_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var conn = new MySqlConnection(Server))
+            {
+                conn.Open();
+                new MySqlCommand("CREATE DATABASE " + database + "; CREATE TABLE " + database + ".goods (Title VARCHAR(100), Price VARCHAR(20))", conn).ExecuteNonQuery();
+            }
+            Environment.CurrentDirectory = TestContext.CurrentContext.TestDirectory;
+            var chooser = new Octopus.DataExporter.View.SelectFileType();
+            chooser.LoadControl("task-1", "Shop", Octopus.Models.SourceType.Server, false, "demo", "demo-password", null);
+            for (int i = 0; i < 100 && !Octopus.Plugin.Management.PluginSystem.IsInitialized; i++)
+            {
+                Thread.Sleep(100);
+            }
+            Thread.Sleep(500);
+            var saved = new ManualExportSettings
+            {
+                DBType = "MySql", Server = "localhost", Port = "3306", UserName = "octopus", Password = "octopus-password", CharSet = "utf8", DataBase = database, Target = "goods",
+                Mappings = new List<DataMapping> { new DataMapping { SourceField = "Title", TargetField = "Title" }, new DataMapping { SourceField = "Price", TargetField = "Price" } }
+            };
+            chooser.SaveSettings(new ExportSettings { ConfigType = ExporterType.DatabaseManual, Name = database + ".goods", Content = XmlHelper.XmlSerialize(saved, Encoding.UTF8) });
+
+            var wizard = new XExportToDatabaseWizard(chooser, null);
+            var form = new Form { ClientSize = wizard.Size };
+            form.Controls.Add(wizard);
+            form.Show();
+            ((ComboBox)wizard.Controls.Find("cmbSelectSavedSetting", true)[0]).SelectedValue = database + ".goods";
+            var next = wizard.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<Button>()).Single(b => b.Dock == DockStyle.Right);
+            for (int step = 0; step < 2; step++)
+            {
+                for (int i = 0; i < 100 && (i < 5 || !next.Enabled); i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+                Assert.AreEqual(database, wizard.Controls.OfType<XDatabaseSettings>().Single().SelectedDatabase, "the saved database is restored");
+                next.PerformClick();
+            }
+            form.Close();
+            chooser.RemoveSettings(database + ".goods", ExporterType.DatabaseManual);
+            using (var conn = new MySqlConnection(Server + ";Database=" + database))
+            {
+                conn.Open();
+                object rows = new MySqlCommand("SELECT GROUP_CONCAT(CONCAT(Title, ' ', Price) ORDER BY Title SEPARATOR '|') FROM goods", conn).ExecuteScalar();
+                new MySqlCommand("DROP DATABASE " + database, conn).ExecuteNonQuery();
+                Assert.AreEqual("Blue kettle 19.90|Green \"mug\", large 4.50|Tea towel 2.00", rows);
+            }
         }
     }
 }

@@ -15,8 +15,10 @@ namespace Octopus.Plugin.OfficialExport2DB
                     return new SqlServerExporter();
                 case DatabaseType.MySql:
                     return new MySqlExporter();
+                case DatabaseType.Oracle:
+                    return new OracleExporter();
                 default:
-                    // The first commit holds no exporter for Oracle or Access.
+                    // Nothing offers Access, and the first commit holds no exporter for it.
                     throw new NotSupportedException(type.ToString());
             }
         }

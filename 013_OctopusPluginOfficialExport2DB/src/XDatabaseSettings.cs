@@ -279,7 +279,9 @@ namespace Octopus.Plugin.OfficialExport2DB
                         // That handler rebuilds the exporter from the fields set above.
                         cmbSelectDatabase_DropDown(cmbSelectDatabase, null);
                     }
-                    this.cmbSelectDatabase.SelectedItem = settings.DataBase;
+                    // The list is filled in the background, so the saved name is given as the text,
+                    // which SelectedDatabase falls back to.
+                    this.cmbSelectDatabase.Text = settings.DataBase;
 
                 }
             }
