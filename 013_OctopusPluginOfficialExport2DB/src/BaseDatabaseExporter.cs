@@ -41,7 +41,7 @@ namespace Octopus.Plugin.OfficialExport2DB
 
         public List<string> GetDatabases()
         {
-            return QueryFirstColumn(ShowDatabasesScript);
+            return Query(ShowDatabasesScript).Select(r => r[0].ToString()).ToList();
         }
 
         public void ChangeDatabase(string databaseName)
@@ -113,21 +113,75 @@ namespace Octopus.Plugin.OfficialExport2DB
             }
         }
 
-        private List<string> QueryFirstColumn(string sql)
+        /// <summary>
+        /// Runs the INSERT once per row in one transaction, the row's mapped fields as its
+        /// parameters; with skipRefusedRows a row the database refuses is logged and left out.
+        /// </summary>
+        protected void InsertRows(string sql, DataTable source, List<DataMapping> mappings, Func<int, string> parameterName, bool skipRefusedRows)
+        {
+            try
+            {
+                using (var conn = GetConnection())
+                using (var transaction = conn.BeginTransaction())
+                {
+                    foreach (DataRow row in source.Rows)
+                    {
+                        using (var cmd = conn.CreateCommand())
+                        {
+                            cmd.CommandText = sql;
+                            cmd.Transaction = transaction;
+                            for (int i = 0; i < mappings.Count; i++)
+                            {
+                                var parameter = cmd.CreateParameter();
+                                parameter.ParameterName = parameterName(i);
+                                parameter.Value = row[mappings[i].SourceField];
+                                cmd.Parameters.Add(parameter);
+                            }
+                            try
+                            {
+                                cmd.ExecuteNonQuery();
+                            }
+                            catch (System.Data.Common.DbException ex) when (skipRefusedRows)
+                            {
+                                LogError(ex);
+                            }
+                        }
+                    }
+                    transaction.Commit();
+                }
+            }
+            catch (Exception ex)
+            {
+                LogError(ex);
+                throw;
+            }
+        }
+
+        /// <summary>Runs one query on a new connection with the values as its positional parameters.</summary>
+        protected List<object[]> Query(string sql, params string[] values)
         {
             using (var conn = GetConnection())
             using (var cmd = conn.CreateCommand())
             {
                 cmd.CommandText = sql;
-                var result = new List<string>();
+                foreach (var value in values)
+                {
+                    var parameter = cmd.CreateParameter();
+                    parameter.ParameterName = "?";
+                    parameter.Value = value ?? "";
+                    cmd.Parameters.Add(parameter);
+                }
+                var rows = new List<object[]>();
                 using (var reader = cmd.ExecuteReader())
                 {
                     while (reader.Read())
                     {
-                        result.Add(reader.GetValue(0).ToString());
+                        var row = new object[reader.FieldCount];
+                        reader.GetValues(row);
+                        rows.Add(row);
                     }
                 }
-                return result;
+                return rows;
             }
         }
     }

@@ -30,30 +30,7 @@ namespace Octopus.Plugin.OfficialExport2DB
             {
                 sql += " ON DUPLICATE KEY UPDATE " + string.Join(",", mappings.Select(m => Quote(m.TargetField) + "=VALUES(" + Quote(m.TargetField) + ")"));
             }
-            try
-            {
-                using (var conn = (MySqlConnection)GetConnection())
-                using (var transaction = conn.BeginTransaction())
-                {
-                    foreach (DataRow row in source.Rows)
-                    {
-                        using (var cmd = new MySqlCommand(sql, conn, transaction))
-                        {
-                            for (int i = 0; i < mappings.Count; i++)
-                            {
-                                cmd.Parameters.AddWithValue("@p" + i, row[mappings[i].SourceField]);
-                            }
-                            cmd.ExecuteNonQuery();
-                        }
-                    }
-                    transaction.Commit();
-                }
-            }
-            catch (Exception ex)
-            {
-                LogError(ex);
-                throw;
-            }
+            InsertRows(sql, source, mappings, i => "@p" + i, false);
         }
 
         protected override string ShowDatabasesScript

@@ -26,42 +26,7 @@ namespace Octopus.Plugin.OfficialExport2DB
             var table = string.IsNullOrEmpty(TableOwner) ? Quote(target) : Quote(TableOwner) + "." + Quote(target);
             var sql = string.Format("INSERT INTO {0} ({1}) VALUES ({2})", table,
                 string.Join(",", mappings.Select(m => Quote(m.TargetField))), string.Join(",", mappings.Select(m => "?")));
-            try
-            {
-                using (var conn = (OleDbConnection)GetConnection())
-                using (var transaction = conn.BeginTransaction())
-                {
-                    foreach (DataRow row in source.Rows)
-                    {
-                        using (var cmd = new OleDbCommand(sql, conn, transaction))
-                        {
-                            foreach (var mapping in mappings)
-                            {
-                                cmd.Parameters.AddWithValue("?", row[mapping.SourceField]);
-                            }
-                            try
-                            {
-                                cmd.ExecuteNonQuery();
-                            }
-                            catch (OleDbException ex)
-                            {
-                                // With ignoreErrorOnInsert a row the table refuses is logged and skipped.
-                                if (!ignoreErrorOnInsert)
-                                {
-                                    throw;
-                                }
-                                LogError(ex);
-                            }
-                        }
-                    }
-                    transaction.Commit();
-                }
-            }
-            catch (Exception ex)
-            {
-                LogError(ex);
-                throw;
-            }
+            InsertRows(sql, source, mappings, i => "?", ignoreErrorOnInsert);
         }
 
         public override List<string> GetTables()
@@ -95,29 +60,6 @@ namespace Octopus.Plugin.OfficialExport2DB
         protected override IDbDataAdapter GetDataAdapter()
         {
             return new OleDbDataAdapter();
-        }
-
-        private List<object[]> Query(string sql, params string[] values)
-        {
-            using (var conn = (OleDbConnection)GetConnection())
-            using (var cmd = new OleDbCommand(sql, conn))
-            {
-                foreach (var value in values)
-                {
-                    cmd.Parameters.AddWithValue("?", value ?? "");
-                }
-                var rows = new List<object[]>();
-                using (var reader = cmd.ExecuteReader())
-                {
-                    while (reader.Read())
-                    {
-                        var row = new object[reader.FieldCount];
-                        reader.GetValues(row);
-                        rows.Add(row);
-                    }
-                }
-                return rows;
-            }
         }
 
         private static string Quote(string name)
