@@ -78,14 +78,7 @@ namespace Octopus.Tests
                 conn.Open();
                 new MySqlCommand("CREATE DATABASE " + database + "; CREATE TABLE " + database + ".goods (Title VARCHAR(100), Price VARCHAR(20))", conn).ExecuteNonQuery();
             }
-            Environment.CurrentDirectory = TestContext.CurrentContext.TestDirectory;
-            var chooser = new Octopus.DataExporter.View.SelectFileType();
-            chooser.LoadControl("task-1", "Shop", Octopus.Models.SourceType.Server, false, "demo", "demo-password", null);
-            for (int i = 0; i < 100 && !Octopus.Plugin.Management.PluginSystem.IsInitialized; i++)
-            {
-                Thread.Sleep(100);
-            }
-            Thread.Sleep(500);
+            var chooser = ExporterWindowTests.LoadedChooser();
             var saved = new ManualExportSettings
             {
                 DBType = "MySql", Server = "localhost", Port = "3306", UserName = "octopus", Password = "octopus-password", CharSet = "utf8", DataBase = database, Target = "goods",

@@ -125,8 +125,8 @@ namespace Octopus.Tests
             Assert.AreEqual("invalid_grant", refused.Error);
         }
 
-        [Test]
-        public void ChooserSavesListsAndRemovesPluginSettingsByType()
+        /// <summary>The chooser of task-1, once it has logged on and loaded the plug-ins.</summary>
+        internal static Octopus.DataExporter.View.SelectFileType LoadedChooser()
         {
             Environment.CurrentDirectory = TestContext.CurrentContext.TestDirectory;
             var chooser = new Octopus.DataExporter.View.SelectFileType();
@@ -136,6 +136,13 @@ namespace Octopus.Tests
                 Thread.Sleep(100);
             }
             Thread.Sleep(500);
+            return chooser;
+        }
+
+        [Test]
+        public void ChooserSavesListsAndRemovesPluginSettingsByType()
+        {
+            var chooser = LoadedChooser();
             string name = Guid.NewGuid().ToString();
             Assert.AreEqual(1, chooser.SaveSettings(new Octopus.Plugin.Contract.ExportSettings { ConfigType = Octopus.Plugin.Contract.ExporterType.WebSiteManual, Name = name, Content = "<x/>" }));
             Assert.IsTrue(chooser.GetSettingsList(Octopus.Plugin.Contract.ExporterType.WebSiteManual).Any(c => c.Name == name && c.Content == "<x/>"));
