@@ -32,7 +32,8 @@ namespace Octopus.Tests
 
         private static string Export(string taskId, SourceType source, FileType fileType, ITaskDataFetcher fetcher, string extension, out int files)
         {
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            // braces are legal in a folder name
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("B"));
             Directory.CreateDirectory(folder);
             var view = new View();
             var presenter = new ExportDataPresenter(view, taskId, "Shop", "./", source, fileType, fetcher);
@@ -85,10 +86,19 @@ namespace Octopus.Tests
         [Test]
         public void HtmlWritesOnePagePerRow()
         {
-            var pages = Directory.GetFiles(ExportRemote(FileType.HTML, "html")).OrderBy(f => f).ToList();
+            string folder = ExportRemote(FileType.HTML, "html");
+            var pages = Directory.GetFiles(folder).OrderBy(f => f).ToList();
             Assert.AreEqual(3, pages.Count);
             StringAssert.Contains("Blue kettle", File.ReadAllText(pages[0]));
             StringAssert.Contains("Tea towel", File.ReadAllText(pages[2]));
+            // a table of several rows makes one page that holds them all
+            var table = new DataTable();
+            table.Columns.Add("Title");
+            table.Rows.Add("kettle");
+            table.Rows.Add("mug");
+            ExportWrapper.ExportToFile(table, Path.Combine(folder, "both.html"), FileType.HTML);
+            StringAssert.Contains("kettle", File.ReadAllText(Path.Combine(folder, "both.html")));
+            Assert.AreEqual("Shop(1).html", ExportWrapper.NewFileName("Shop.html"), "a name without a folder stays in the working folder");
         }
 
         [Test]

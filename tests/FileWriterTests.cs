@@ -24,16 +24,35 @@ namespace Octopus.Tests
             table.Columns.Add("Price");
             table.Rows.Add("apple", "3");
             table.Rows.Add("pear", "5");
-            string target = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
+            // a folder name with a parenthesis, and a second file of the same name
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "(" + Guid.NewGuid() + ")")).FullName;
+            string target = Path.Combine(folder, "shop.xls");
             int duplicateIndex = 0;
 
             string uri = Uri;
+            FileWriterWrapper.WriteFile(table, target, FileType.Excel2003, uri, ref duplicateIndex);
             FileWriterWrapper.WriteFile(table, target, FileType.Excel2003, uri, ref duplicateIndex);
 
             Assert.IsTrue(FileSource.Status);
             string written = File.ReadAllText(target);
             StringAssert.Contains("Price", written);
             StringAssert.Contains("pear", written);
+            StringAssert.Contains("pear", File.ReadAllText(Path.Combine(folder, "shop(1).xls")));
+        }
+
+        [Test]
+        public void AWriteThatFailsIsReportedAsFailedWithoutWaitingForTheTimeout()
+        {
+            Environment.CurrentDirectory = TestContext.CurrentContext.TestDirectory;
+            var table = new DataTable("rows");
+            table.Columns.Add("Name");
+            table.Rows.Add("plum");
+            int duplicateIndex = 0;
+            string uri = Uri;
+            var write = new System.Threading.Thread(() => FileWriterWrapper.WriteFile(table, Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "missing.xls"), FileType.Excel2003, uri, ref duplicateIndex)) { IsBackground = true };
+            write.Start();
+            Assert.IsTrue(write.Join(60000));
+            Assert.IsFalse(FileSource.Status);
         }
 
         [Test]

@@ -227,6 +227,8 @@ namespace Octopus.DataExporter.Library
                     // export paging queries unless SetDuplicateFileExportEnable later clears it
                     // for duplicates.
                     cmd.CommandText = $"INSERT INTO {TaskFileTable} (TaskId,FileId, FileContent,FileStatus,FileEnable,IsDuplicate,ExportEnable) VALUES (@TaskId,@FileId,@FileContent,@FileStatus,@FileEnable,@IsDuplicate,1)";
+                    // A batch reuses the command, so the previous file's values go first.
+                    cmd.Parameters.Clear();
 
                     var param0 = cmd.CreateParameter();
                     param0.ParameterName = "TaskId";
@@ -570,6 +572,8 @@ namespace Octopus.DataExporter.Library
                 // pageSize 10, pageIndex 3 gives offset 20 and takeCount Min(25-20, 10) = 5, so
                 // only 5 rows come back even if more are stored.
                 var takeCount = Math.Min(total - underlinePageIndex * pageSize,pageSize);
+                // A page at or past the paid count is empty; SQLite reads a negative limit as none.
+                if (takeCount <= 0) return files;
 
                 using (var cmd = con.CreateCommand())
                 {
@@ -792,7 +796,7 @@ namespace Octopus.DataExporter.Library
                 using (var cmd = con.CreateCommand())
                 {
                     cmd.CommandText =
-                        $"UPDATE {TaskFileTable} SET FileEnable = 1 Where FileId IN (SELECT FileId FROM {TaskFileTable}"+
+                        $"UPDATE {TaskFileTable} SET FileEnable = 1 Where rowid IN (SELECT rowid FROM {TaskFileTable}"+
                         " WHERE TaskId=@TaskId AND FileEnable=0 limit 0,"+ count + ")";
 
                     var param0 = cmd.CreateParameter();

@@ -15,9 +15,9 @@ namespace Octopus.DataExporter
     {
 
        /// <summary>
-       /// Only OutOfMemoryException is caught and logged, so the caller sees no error and can
-       /// assume the file was written. Any other exception, such as an invalid path, propagates. A
-       /// FileType with no case writes nothing.
+       /// OutOfMemoryException is logged and passed on like any other exception, such as an invalid
+       /// path, so the caller learns the file was not written. A FileType with no case writes
+       /// nothing.
        /// </summary>
        public static void ExportToFile(DataTable data, string fileName,FileType fileType)
         {
@@ -42,6 +42,7 @@ namespace Octopus.DataExporter
              catch (OutOfMemoryException ex)
              {             
                  Log.Default.Error(ex);
+                 throw;
              }
         }       
      
@@ -50,15 +51,15 @@ namespace Octopus.DataExporter
         /// </summary>
         public static string NewFileName(string fileName)
         {
-            // The {0} slot is filled with a counter. For example, "C:\out\data.csv" becomes
-            // "C:\out\data(1).csv", then "data(2).csv", and so on, until a name is found that does
-            // not exist.
-            string strTemp = Path.GetDirectoryName(fileName) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(fileName) + "({0})" + Path.GetExtension(fileName);
+            // A counter goes between the name and the extension. For example, "C:\out\data.csv"
+            // becomes "C:\out\data(1).csv", then "data(2).csv", and so on, until a name is found
+            // that does not exist.
+            string strTemp = Path.Combine(Path.GetDirectoryName(fileName), Path.GetFileNameWithoutExtension(fileName)), extension = Path.GetExtension(fileName);
             int i = 1;
-            fileName = string.Format(strTemp, i++);
+            fileName = strTemp + "(" + i++ + ")" + extension;
             while (System.IO.File.Exists(fileName) && i <= int.MaxValue)
             {
-                fileName = string.Format(strTemp, i++);
+                fileName = strTemp + "(" + i++ + ")" + extension;
             }
 
            return fileName;

@@ -101,19 +101,18 @@ namespace Octopus.DataExporter
         {
             string savePath = fileName;   //手动控制
       
-            // Each row rebuilds the page and overwrites the same file with FileMode.Create, so
-            // only the last row survives. An empty table leaves the file unwritten, and the path
-            // is returned anyway.
+            // One page holds every row, each in its own div; an empty table gives a page with no
+            // rows.
+            StringBuilder htmlCode = new StringBuilder();
+            htmlCode.Append(@"<!DOCTYPE html>");
+            htmlCode.Append(@"<html>");
+            htmlCode.Append(@"<head><meta charset='utf-8'> <title>");
+            // The page title is the HTML-encoded save path.
+            htmlCode.Append(WebUtility.HtmlEncode(savePath)); //head中的标题和body不一样
+            htmlCode.Append(@"</title> </head>");
+            htmlCode.Append(@"<body>");
             foreach (DataRow row in data.Rows)
             {
-                StringBuilder htmlCode = new StringBuilder();
-                htmlCode.Append(@"<!DOCTYPE html>");
-                htmlCode.Append(@"<html>");
-                htmlCode.Append(@"<head><meta charset='utf-8'> <title>");
-                // The page title is the HTML-encoded save path.
-                htmlCode.Append(WebUtility.HtmlEncode(savePath)); //head中的标题和body不一样
-                htmlCode.Append(@"</title> </head>");
-                htmlCode.Append(@"<body>");
                 htmlCode.Append("<div>");
 
                 foreach (DataColumn column in data.Columns)
@@ -134,16 +133,16 @@ namespace Octopus.DataExporter
                 }
                
                 htmlCode.Append("</div>");
-                htmlCode.Append(@"</body>");
-                htmlCode.Append(@"</html>");
+            }
+            htmlCode.Append(@"</body>");
+            htmlCode.Append(@"</html>");
 
-                FileStream fileStream = new FileStream(savePath, FileMode.Create);//生成html文档
-                string content = htmlCode.ToString();
-                using (StreamWriter streamWriter = new StreamWriter(fileStream, new UTF8Encoding(false)))
-                //此处添加Using语句  避免释放不了的异常
-                {
-                    streamWriter.WriteLine(content);  //把html代码写入文件
-                }
+            FileStream fileStream = new FileStream(savePath, FileMode.Create);//生成html文档
+            string content = htmlCode.ToString();
+            using (StreamWriter streamWriter = new StreamWriter(fileStream, new UTF8Encoding(false)))
+            //此处添加Using语句  避免释放不了的异常
+            {
+                streamWriter.WriteLine(content);  //把html代码写入文件
             }
             return savePath;
         }

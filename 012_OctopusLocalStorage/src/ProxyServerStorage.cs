@@ -77,12 +77,13 @@ namespace Octopus.LocalStorage
                 try
                 {
                     connection.Execute(sql, proxyServer);
-                }
-                finally
-                {
-                    // Commit runs in finally, so a failed insert still commits before the
-                    // exception propagates.
                     transaction.Commit();
+                }
+                catch
+                {
+                    // A failed insert is rolled back before the exception propagates.
+                    transaction.Rollback();
+                    throw;
                 }
             }
         }

@@ -185,19 +185,23 @@ namespace Octopus.LocalStorage
             var innerConn = new SQLiteConnection(connection.ConnectionString);
             new Async(() =>
             {
-                innerConn.Open();
-                var checkIndexExistQuery = string.Format(@"SELECT 1 FROM sqlite_master WHERE type = 'index' AND name = '{0}'", _queryIndexName1);
-                var isIndexExists = innerConn.Query<int>(checkIndexExistQuery, new
+                // Disposed on every path, also when the check or the index creation throws.
+                using (innerConn)
                 {
-                    TableName = _taskFileTableName
-                }).Any();
+                    innerConn.Open();
+                    var checkIndexExistQuery = string.Format(@"SELECT 1 FROM sqlite_master WHERE type = 'index' AND name = '{0}'", _queryIndexName1);
+                    var isIndexExists = innerConn.Query<int>(checkIndexExistQuery, new
+                    {
+                        TableName = _taskFileTableName
+                    }).Any();
 
-                var sql = string.Format("CREATE INDEX {0} ON {1}(TaskId,Status,IsDuplicated);", _queryIndexName1,_taskFileTableName);
-                if (!isIndexExists)
-                {
-                    innerConn.Execute(sql);
+                    var sql = string.Format("CREATE INDEX {0} ON {1}(TaskId,Status,IsDuplicated);", _queryIndexName1,_taskFileTableName);
+                    if (!isIndexExists)
+                    {
+                        innerConn.Execute(sql);
+                    }
+                    innerConn.Close();
                 }
-                innerConn.Close();
             }).Start(2 * 60 * 1000);
         }
     }

@@ -43,12 +43,12 @@ namespace Octopus.DataExporter.Library.Tools
         /// </summary>
         public static void WriteFile(string channelUri)
         {
+            FileSource remoteFileSource = null;
             try
             {
                 IpcClientChannel client = new IpcClientChannel();
                 ChannelServices.RegisterChannel(client, false);
 
-                FileSource remoteFileSource = null;
                 /*use the file source which is created by main process*/
                 remoteFileSource = (FileSource)Activator.GetObject(typeof(FileSource), channelUri);
 
@@ -79,16 +79,15 @@ namespace Octopus.DataExporter.Library.Tools
                     }
                     catch (OutOfMemoryException)
                     {
-                        // Reporting false lets the parent retry with the remaining rows split in
-                        // half.
+                        // Reporting false lets the parent retry with its rows split in half.
                         remoteFileSource.Notify(false);
-                        return;
+                        Environment.Exit(0);
                     }
 
                     if (table == null)
                     {
                         remoteFileSource.Notify(false);
-                        return;
+                        Environment.Exit(0);
                     }
                     string target = remoteFileSource.GetTarget();
 
@@ -108,6 +107,9 @@ namespace Octopus.DataExporter.Library.Tools
             catch (System.Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                // The parent is told of the failure instead of waiting for the timeout, unless
+                // the channel itself failed.
+                try { if (remoteFileSource != null) remoteFileSource.Notify(false); } catch (System.Exception) { }
             }
 
             // The parent reads the outcome from FileSource.Status, not from this exit code.
@@ -131,10 +133,10 @@ namespace Octopus.DataExporter.Library.Tools
                 while (File.Exists(fileName))
                 {
                     fileDuplicateIndex++;
-                    // Cuts off an existing "(n)" suffix, or else the extension, and appends the
-                    // next index. "out.xlsx" becomes "out(1).xlsx", then "out(2).xlsx". FileType 0
-                    // gives xls and any other value gives xlsx.
-                    fileName = string.Format(@"{0}({1}).{2}", fileName.Substring(0, fileName.LastIndexOf('(') > -1 ? fileName.LastIndexOf('(') : fileName.LastIndexOf('.')), fileDuplicateIndex, (int)fileType == 0 ? "xls" : "xlsx");
+                    // Cuts off an existing "(n)" suffix of the file name (not of a folder), or else
+                    // the extension, and appends the next index. "out.xlsx" becomes "out(1).xlsx",
+                    // then "out(2).xlsx". FileType 0 gives xls and any other value gives xlsx.
+                    fileName = string.Format(@"{0}({1}).{2}", fileName.Substring(0, fileName.LastIndexOf('(') > fileName.LastIndexOfAny(new[] { '\\', '/' }) ? fileName.LastIndexOf('(') : fileName.LastIndexOf('.')), fileDuplicateIndex, (int)fileType == 0 ? "xls" : "xlsx");
                 }
 
                 // The child's FileSource instances read these statics, so they must be set before
@@ -143,7 +145,10 @@ namespace Octopus.DataExporter.Library.Tools
 
                 FileSource.FileType = fileType;
 
-                FileSource.Data = data;
+                // The child fetches from a copy, so data keeps every row for a retry.
+                FileSource.Data = data.Copy();
+                // A child that ends or times out without Notify leaves this failure status.
+                FileSource.Status = false;
 
                 System.Diagnostics.ProcessStartInfo processStartInfo = new System.Diagnostics.ProcessStartInfo("Octopus.FileWriter.exe", string.Format("\"{0}\"", serviceUri));
 
@@ -157,15 +162,17 @@ namespace Octopus.DataExporter.Library.Tools
 
                 FileSource.WaitOne();
 
-                // data is the same table as FileSource.Data. Rows the child already fetched have
-                // been removed from it, so the count and the split cover only the rows left.
+                // data still holds every row, because the child fetched from a copy, so the split
+                // covers the rows the failed child did not write.
                 if (!FileSource.Status && data.Rows.Count > 2)
                 {
-                    for (int i = 0; i < 2; i++)
+                    // rowsNum is half the row count. With 7 rows, rowsNum is 3 and the halves hold
+                    // 3 and 4 rows, because the remainder goes to the last table; 3 rows give three
+                    // tables of one row.
+                    DataSet halves = FileWriterWrapper.SplitDataTable(data, data.Rows.Count / 2);
+                    for (int i = 0; i < halves.Tables.Count; i++)
                     {
-                        // rowsNum is half the row count. With 7 rows, rowsNum is 3 and the halves
-                        // hold 3 and 4 rows, because the remainder goes to the last table.
-                        FileSource.Data = FileWriterWrapper.SplitDataTable(data, data.Rows.Count / 2).Tables[i];
+                        FileSource.Data = halves.Tables[i];
 
                         WriteFile(FileSource.Data, fileName, fileType, serviceUri, ref fileDuplicateIndex);
                     }
@@ -183,7 +190,7 @@ namespace Octopus.DataExporter.Library.Tools
             while (File.Exists(fileName))
             {
                 fileDuplicateIndex++;
-                fileName = string.Format(@"{0}({1}).{2}", fileName.Substring(0, fileName.LastIndexOf('(') > -1 ? fileName.LastIndexOf('(') : fileName.LastIndexOf('.')), fileDuplicateIndex, "csv");
+                fileName = string.Format(@"{0}({1}).{2}", fileName.Substring(0, fileName.LastIndexOf('(') > fileName.LastIndexOfAny(new[] { '\\', '/' }) ? fileName.LastIndexOf('(') : fileName.LastIndexOf('.')), fileDuplicateIndex, "csv");
             }
 
             ExportTextHelper.ExportToCsv(data, fileName);

@@ -103,7 +103,8 @@ namespace Octopus.DataExporter.Library.Tools
         private static string serviceUri = channelName + "/SharedObject";
 
         /// <summary>
-        /// Created once when the type is first used, and shared by every caller in the process.
+        /// Created when the type is first used and again at a start after a stop, and shared by
+        /// every caller in the process.
         /// </summary>
         static IpcServerChannel serverChannel = new IpcServerChannel(channelName, serviceUri);
 
@@ -117,6 +118,8 @@ namespace Octopus.DataExporter.Library.Tools
             if (_ipcRegistered)
             {
                 ChannelServices.UnregisterChannel(serverChannel);
+                // Unregistering stopped the channel, so a later start makes a new one.
+                serverChannel = null;
                 _ipcRegistered = false;
             }
         }
@@ -129,6 +132,7 @@ namespace Octopus.DataExporter.Library.Tools
         {
             if (!_ipcRegistered)
             {
+                serverChannel = serverChannel ?? new IpcServerChannel(channelName, serviceUri);
                 ChannelServices.RegisterChannel(serverChannel, false);
                 RemotingConfiguration.RegisterWellKnownServiceType(
                                                                         typeof(SharedObject),
@@ -153,6 +157,8 @@ namespace Octopus.DataExporter.Library.Tools
                 SharedObject.Target = fileName;
                 SharedObject.FileType = fileType;
                 SharedObject.Data = data;
+                // A writer that ends or times out without Notify leaves this failure status.
+                SharedObject.Status = SharedObject.FileWritterStatus.UnknownError;
 
                 // The executable is found by its relative name. The URI is quoted so that one
                 // containing spaces still arrives as a single argument.
@@ -182,15 +188,15 @@ namespace Octopus.DataExporter.Library.Tools
         /// </summary>
         static string NewFileName(string fileName)
         {
-            string format = Path.GetDirectoryName(fileName) + "\\" + Path.GetFileNameWithoutExtension(fileName) + "({0})" + Path.GetExtension(fileName);
+            string head = Path.Combine(Path.GetDirectoryName(fileName), Path.GetFileNameWithoutExtension(fileName)), tail = Path.GetExtension(fileName);
             int i = 1;
 
             if (File.Exists(fileName))
             {
-                fileName = String.Format(format, i++);
+                fileName = head + "(" + i++ + ")" + tail;
                 while (File.Exists(fileName) && i <= Int32.MaxValue)
                 {
-                    fileName = String.Format(format, i++);
+                    fileName = head + "(" + i++ + ")" + tail;
                 }
             }
             else

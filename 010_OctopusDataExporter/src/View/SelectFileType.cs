@@ -275,7 +275,7 @@ namespace Octopus.DataExporter.View
             if (multiFile)
             {	//多文件的导出方式
                 FolderBrowserDialog dialog = new FolderBrowserDialog();
-                dialog.SelectedPath = System.IO.Path.GetDirectoryName(taskName);
+                dialog.SelectedPath = DefalutFolder();
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     string targetDir = dialog.SelectedPath;

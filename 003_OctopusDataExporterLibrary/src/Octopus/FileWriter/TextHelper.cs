@@ -89,19 +89,20 @@ namespace Octopus.FileWriter
         public static string ExportToHTML(DataTable data, string fileName)
         {
             var filepath = fileName;
+            // One page holds every row, each in its own div under the heading.
+            StringBuilder sbHtml = new StringBuilder();
+            sbHtml.Append("<!DOCTYPE html>");
+            sbHtml.Append("<html>");
+            sbHtml.Append("<head><meta charset='utf-8'> <title>");
+            sbHtml.Append(filepath);
+            sbHtml.Append("</title> </head>");
+            sbHtml.Append("<body>");
+            sbHtml.Append("<h1 align='center' >");
+            sbHtml.Append(filepath);
+            sbHtml.Append("</h1>");
             foreach (DataRow dr in data.Rows)
             {
-                StringBuilder sbHtml = new StringBuilder();
-                sbHtml.Append("<!DOCTYPE html>");
-                sbHtml.Append("<html>");
-                sbHtml.Append("<head><meta charset='utf-8'> <title>");
-                sbHtml.Append(filepath);
-                sbHtml.Append("</title> </head>");
-                sbHtml.Append("<body>");
                 sbHtml.Append("<div>");
-                sbHtml.Append("<h1 align='center' >");
-                sbHtml.Append(filepath);
-                sbHtml.Append("</h1>");
                 foreach (DataColumn col in data.Columns)
                 {
                     sbHtml.Append("<h2 >");
@@ -114,20 +115,20 @@ namespace Octopus.FileWriter
                     sbHtml.Append("</p>");
                 }
                 sbHtml.Append("</div>");
-                sbHtml.Append("</body>");
-                sbHtml.Append("</html>");
-                var content = sbHtml.ToString();
-                // FileMode.Create replaces whatever file is at the path each time it is opened.
-                using (var fs = new FileStream(filepath, FileMode.Create))
-                using (var sw = new StreamWriter(fs, new UTF8Encoding(false)))
+            }
+            sbHtml.Append("</body>");
+            sbHtml.Append("</html>");
+            var content = sbHtml.ToString();
+            // FileMode.Create replaces whatever file is at the path.
+            using (var fs = new FileStream(filepath, FileMode.Create))
+            using (var sw = new StreamWriter(fs, new UTF8Encoding(false)))
 
 
-                {
+            {
 
-                    sw.WriteLine(content);
+                sw.WriteLine(content);
 
 
-                }
             }
             return filepath;
         }

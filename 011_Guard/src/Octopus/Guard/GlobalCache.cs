@@ -130,13 +130,16 @@ namespace Octopus.Guard
         {
             try
             {
-                if (WatchingProcesses == null || WatchingProcesses.Count <= 0 || !WatchingProcesses.ContainsKey(processId))
-                    return;
-
-                Log(string.Format("Refresh process [{0}] watching time.", processId));
-
                 WatchingProcess process;
-                WatchingProcesses.TryGetValue(processId, out process);
+                lock (WatchingProcesses)
+                {
+                    if (WatchingProcesses == null || WatchingProcesses.Count <= 0 || !WatchingProcesses.ContainsKey(processId))
+                        return;
+
+                    Log(string.Format("Refresh process [{0}] watching time.", processId));
+
+                    WatchingProcesses.TryGetValue(processId, out process);
+                }
                 process.EndWatchingTime = DateTime.Now.AddSeconds(4);
             }
             catch (Exception ex)
@@ -155,9 +158,12 @@ namespace Octopus.Guard
 
             try
             {
-                if (!WatchingProcesses.ContainsKey(processId))
+                lock (WatchingProcesses)
                 {
-                    WatchingProcesses.Add(processId, process);
+                    if (!WatchingProcesses.ContainsKey(processId))
+                    {
+                        WatchingProcesses.Add(processId, process);
+                    }
                 }
             }
             catch (Exception ex)
@@ -173,7 +179,10 @@ namespace Octopus.Guard
 
             try
             {
-                WatchingProcesses.Remove(processId);
+                lock (WatchingProcesses)
+                {
+                    WatchingProcesses.Remove(processId);
+                }
             }
             catch (Exception ex)
             {

@@ -81,7 +81,10 @@ namespace Octopus.Guard
                 Dictionary<string, WatchingProcess> failedWatchingProcesses = new Dictionary<string, WatchingProcess>();//查看失败（没有启动或者程序异常退出）的进程
                 Dictionary<string, WatchingProcess> successWatchingProcesses = new Dictionary<string, WatchingProcess>();//查看成功（这次查询时候以及退出）的进程
                 DateTime nowTime = DateTime.Now;
-                foreach (KeyValuePair<string, WatchingProcess> kvp in GlobalCache.WatchingProcesses)
+                // A copy taken under the lock, because IPC messages push and pop on another thread.
+                List<KeyValuePair<string, WatchingProcess>> watchingProcesses;
+                lock (GlobalCache.WatchingProcesses) { watchingProcesses = new List<KeyValuePair<string, WatchingProcess>>(GlobalCache.WatchingProcesses); }
+                foreach (KeyValuePair<string, WatchingProcess> kvp in watchingProcesses)
                 {
                     if (kvp.Value == null)//子进程监听为空，停止监听
                     {
