@@ -33,7 +33,8 @@ namespace Octopus.Models
             }
             set
             {
-                UserInputParametersModel = JsonConvert.DeserializeObject<UserInputParameters>(value);
+                // A mapping saved without answers carries null, which reads back as no model.
+                UserInputParametersModel = value == null ? null : JsonConvert.DeserializeObject<UserInputParameters>(value);
             }
         }
 

@@ -14,7 +14,7 @@ namespace Octopus.Guard.Common
     /// </summary>
     public class IPCServer
     {
-        private bool _shouldStopListeningMessage = false;
+        private volatile bool _shouldStopListeningMessage = false;
 
         private Thread _listeningThread;
 
@@ -131,13 +131,15 @@ namespace Octopus.Guard.Common
 
             SharedMemoryStructure.Data = null;
             SharedMemoryStructure.NotifiedMessage = null;
-            SharedMemoryStructure.Parameters = null;
+            // Emptied rather than dropped, so a channel initialised again can take parameters.
+            SharedMemoryStructure.Parameters = new Dictionary<string, object>();
 
             bool isExist = ChannelServices.RegisteredChannels.ToList().Exists(c => c.ChannelName == SharedMemoryStructure.ChannelName);
             if (isExist)
             {
                 ChannelServices.UnregisterChannel(ChannelServices.RegisteredChannels.First(c => c.ChannelName == SharedMemoryStructure.ChannelName));
             }
+            SharedMemoryStructure.ChannelName = null;
         }
 
         private bool ChannelCreated
@@ -163,13 +165,14 @@ namespace Octopus.Guard.Common
                 return;
             }
 
+            // Cleared before the thread starts, so a stop that comes before it runs is kept.
+            _shouldStopListeningMessage = false;
             this._listeningThread = new Thread(() =>
             {
-                _shouldStopListeningMessage = false;
                 while (!_shouldStopListeningMessage)
                 {
-                    this.WaitClient();
-                    if (messageHandler != null)
+                    // A timeout brings no new message for the handler.
+                    if (SharedMemoryStructure.WaitOneClient() && messageHandler != null)
                     {
                         messageHandler(this, new IPCEventArgs() { Message = SharedMemoryStructure.NotifiedMessage});
                     }
@@ -187,7 +190,11 @@ namespace Octopus.Guard.Common
             if (!_shouldStopListeningMessage)
             {
                 Thread.Sleep(500);
-                this._listeningThread.Abort();
+                // No thread was made when no channel was created.
+                if (this._listeningThread != null)
+                {
+                    this._listeningThread.Abort();
+                }
                 _shouldStopListeningMessage = true;
 
                 this.NotifyClient(new NotifyMessage() { ActionType = SharedActionType.None });

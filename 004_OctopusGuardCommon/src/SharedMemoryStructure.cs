@@ -21,10 +21,11 @@ namespace Octopus.Guard.Common
             NotifiedMessage = new NotifyMessage();
         }
 
-        public static void WaitOneClient()
+        /// <summary>False when the wait timed out without a message.</summary>
+        public static bool WaitOneClient()
         {
             int millTimeout = IPCGlobal.IPC_WAIT_TIMEOUT_MIN * 60 * 1000;
-            _clientSignal.WaitOne(millTimeout);
+            return _clientSignal.WaitOne(millTimeout);
         }
 
         public static void NotifyClient(NotifyMessage status)

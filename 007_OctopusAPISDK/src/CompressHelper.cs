@@ -55,11 +55,13 @@ namespace Octopus.API.SDK
                 int sizePerTime = 1024;
                 // Encodes in 1024-char slices; the strict < leaves the last slice, possibly a full
                 // 1024 chars, to the line after the loop. For 2500 chars that means two 1024
-                // slices, then 452.
+                // slices, then 452. A slice that would end inside a surrogate pair is one char
+                // shorter, so the pair is encoded whole.
                 while (pos + sizePerTime < _Data.Length)
                 {
-                    buffList.AddRange(Encoding.Unicode.GetBytes(_Data, pos, sizePerTime));
-                    pos += sizePerTime;
+                    int count = char.IsHighSurrogate(_Data[pos + sizePerTime - 1]) ? sizePerTime - 1 : sizePerTime;
+                    buffList.AddRange(Encoding.Unicode.GetBytes(_Data, pos, count));
+                    pos += count;
                 }
                 buffList.AddRange(Encoding.Unicode.GetBytes(_Data, pos, _Data.Length - pos));
                 byte[] _OrgBuff = buffList.ToArray();
@@ -109,18 +111,16 @@ namespace Octopus.API.SDK
                     byte[] innBuff = new byte[1024];
                     resultStream.Position = 0;
                     StringBuilder result = new StringBuilder();
+                    // The decoder keeps a byte or a surrogate half that a chunk ends with for the
+                    // next chunk.
+                    Decoder decoder = Encoding.Unicode.GetDecoder();
+                    char[] chars = new char[innBuff.Length];
                     using (GZipStream unStream = new GZipStream(resultStream, CompressionMode.Decompress))
                     {
                         int readSize = 0;
                         while ((readSize = unStream.Read(innBuff, 0, innBuff.Length)) != 0)
                         {
-                            // Each chunk is decoded on its own, so the text is only exact when
-                            // every chunk holds an even byte count; an odd split would corrupt the
-                            // character at the boundary.
-                            if (readSize == 1024)
-                            { result.Append(Encoding.Unicode.GetString(innBuff)); }
-                            else
-                            { result.Append(Encoding.Unicode.GetString(innBuff, 0, readSize)); }
+                            result.Append(chars, 0, decoder.GetChars(innBuff, 0, readSize, chars, 0));
                         }
                     }
                     unZipString = result.ToString();

@@ -103,9 +103,9 @@ namespace Octopus.API.SDK
         #endregion
 
         /// <summary>api/smart开头的请求</summary>
-        public static readonly string BaseSmartUrl = string.Format("{0}{1}", BaseUrl, "/api/smart");
+        public static string BaseSmartUrl { get { return string.Format("{0}{1}", BaseUrl, "/api/smart"); } }
 
         /// <summary>api/security开头的请求</summary>
-        public static readonly string BaseSecurityUrl = string.Format("{0}{1}", BaseUrl, "/api/security");
+        public static string BaseSecurityUrl { get { return string.Format("{0}{1}", BaseUrl, "/api/security"); } }
     }
 }

@@ -133,10 +133,11 @@ namespace Octopus.Common
                     _action();
 
                     //销毁计时器
-                    if (_timer != null)
+                    // Taken atomically, because the timer's callback may clear it at the same time.
+                    Timer timer = Interlocked.Exchange(ref _timer, null);
+                    if (timer != null)
                     {
-                        _timer.Dispose();
-                        _timer = null;
+                        timer.Dispose();
                     }
 
                     _isCompleted = true;//运行完了
@@ -261,10 +262,10 @@ namespace Octopus.Common
          {
              try
              {
-                 if (_timer != null)
+                 Timer timer = Interlocked.Exchange(ref _timer, null);
+                 if (timer != null)
                  {
-                     _timer.Dispose();
-                     _timer = null;
+                     timer.Dispose();
                  }
              }
              catch (Exception)
@@ -278,17 +279,17 @@ namespace Octopus.Common
          /// <param name="state"></param>
         private  void TimerCallback(object state)
         {
-            // The timer is cleared before the checks, so a second firing and the worker's own
-            // cleanup both find it null and return.
+            // The timer is taken atomically before the checks, so a second firing and the worker's
+            // own cleanup both find it null and return.
             try
             {
                 //如果计时器到时间了，超时了
-                if (_timer == null)
+                Timer timer = Interlocked.Exchange(ref _timer, null);
+                if (timer == null)
                     return;
 
                 //释放计时器
-                _timer.Dispose();
-                _timer = null;
+                timer.Dispose();
                 //超时禁止不调用
                 if (this._thread != null &&//线程不为空
                     !_stopRequested &&//还没请求了停止

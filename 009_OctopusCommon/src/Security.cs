@@ -108,16 +108,19 @@ namespace Octopus.Common
                 Flags = CspProviderFlags.UseMachineKeyStore
             };
 
-            RSACryptoServiceProvider RSAkey = new RSACryptoServiceProvider(cPara);
-
-            ////1024 KEY LENGTH                                                                                                                           
-            RSAkey.KeySize = 1024;
-
-            if (string.IsNullOrEmpty(RSAkey.ToXmlString(isPrivate)))
+            // A new container gets a 2048-bit key; one that already holds a key keeps it. The
+            // provider is released, and the key stays in the container.
+            using (RSACryptoServiceProvider RSAkey = new RSACryptoServiceProvider(2048, cPara))
             {
-                throw new System.NullReferenceException("KeyContainer is empty, you should set it first");
+                ////2048 KEY LENGTH
+                RSAkey.KeySize = 2048;
+
+                if (string.IsNullOrEmpty(RSAkey.ToXmlString(isPrivate)))
+                {
+                    throw new System.NullReferenceException("KeyContainer is empty, you should set it first");
+                }
+                return RSAkey.ExportParameters(isPrivate);
             }
-            return RSAkey.ExportParameters(isPrivate);
         }
 
         public byte[] Decrypt(byte[] data)

@@ -144,12 +144,21 @@ namespace Octopus.Common
             TaskExtensions.WhenAny(task, timerTask).ContinueWith((t) =>
                 {
                     // The result is checked by reference. If the task ends first, the delay is
-                    // cancelled and its timer released. Reading Result rethrows a fault or
-                    // cancellation of the task as an AggregateException inside this continuation,
-                    // so the returned task is then never completed.
+                    // cancelled and its timer released, and a fault or cancellation of the task is
+                    // passed on to the returned task.
                     if (t.Result == task)
                     {
                         timeoutCancellationTokenSource.Cancel();
+                        if (task.IsFaulted)
+                        {
+                            taskCompletionSource.TrySetException(task.Exception.InnerExceptions);
+                            return;
+                        }
+                        if (task.IsCanceled)
+                        {
+                            taskCompletionSource.TrySetCanceled();
+                            return;
+                        }
                         T result=(task is Task<T>) ? (task as Task<T>).Result:default(T);
                         taskCompletionSource.TrySetResult(result);
                     }

@@ -159,6 +159,8 @@ namespace Octopus.Common.Compression
 						// Takes at most 1024 chars per block; the last block holds the remainder,
 						// e.g. 2500 chars give 1024, 1024 and 452.
 						int blockSize = text.Length - offSet < defSize ? text.Length - offSet : defSize;//防止大文件时，不断进行截取，导致性能下降
+						// A block that would end inside a surrogate pair is one char shorter.
+						if (offSet + blockSize < text.Length && char.IsHighSurrogate(text[offSet + blockSize - 1])) blockSize--;
 						char[] buffer = new char[blockSize];
 						text.CopyTo(offSet, buffer, 0, blockSize);
 
@@ -168,7 +170,7 @@ namespace Octopus.Common.Compression
 						// count is the total UTF-16 byte length, i.e. twice the char count, e.g.
 						// 2500 chars give 5000.
 						count += rawData.Length;
-						offSet += defSize;
+						offSet += blockSize;
 					}
 				}
 
@@ -211,21 +213,16 @@ namespace Octopus.Common.Compression
 					byte[] writeData = new byte[1024];
 					ms.Position = 0;
 					StringBuilder sUnCompString = new StringBuilder();
+					// The decoder keeps a byte or a surrogate half that a read ends with for the next
+					// read.
+					System.Text.Decoder decoder = System.Text.Encoding.Unicode.GetDecoder();
+					char[] chars = new char[writeData.Length];
 					using (var zip = new GZipStream(ms, CompressionMode.Decompress))
 					{
 						int decompressionLength;
 						while ((decompressionLength = zip.Read(writeData, 0, writeData.Length)) != 0)
 						{
-							// Chunks are decoded separately, so a UTF-16 char split across a read
-							// boundary can be decoded wrongly.
-							if (decompressionLength == 1024)
-							{
-								sUnCompString.Append(System.Text.Encoding.Unicode.GetString(writeData));
-							}
-							else
-							{
-								sUnCompString.Append(System.Text.Encoding.Unicode.GetString(writeData, 0, decompressionLength));
-							}
+							sUnCompString.Append(chars, 0, decoder.GetChars(writeData, 0, decompressionLength, chars, 0));
 						}
 
 					}

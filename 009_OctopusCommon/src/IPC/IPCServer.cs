@@ -13,7 +13,7 @@ namespace Octopus.Common.IPC
 {
     public class IPCServer : IIPCServer
     {
-        private bool _shouldStopListeningMessage = false;
+        private volatile bool _shouldStopListeningMessage = false;
         private Thread _listeningThread;
 
         public IPCServer()
@@ -90,11 +90,13 @@ namespace Octopus.Common.IPC
             }
             SharedMemoryStructure.Data = null;
             SharedMemoryStructure.NotifiedMessage = null;
-            SharedMemoryStructure.Parameters = null;
+            // Emptied rather than dropped, so a channel initialised again can take parameters.
+            SharedMemoryStructure.Parameters = new Dictionary<string, object>();
             if (ChannelServices.RegisteredChannels.ToList().Exists(c => c.ChannelName == SharedMemoryStructure.ChannelName))
             {
                 ChannelServices.UnregisterChannel(ChannelServices.RegisteredChannels.First(c => c.ChannelName == SharedMemoryStructure.ChannelName));
             }
+            SharedMemoryStructure.ChannelName = null;
         }
 
         private bool ChannelCreated
@@ -116,11 +118,16 @@ namespace Octopus.Common.IPC
             {
                 return;
             }
+            // Cleared before the thread starts, so a stop that comes before it runs is kept.
+            _shouldStopListeningMessage = false;
             _listeningThread = new Thread(() => {
-                _shouldStopListeningMessage = false;
                 while (_shouldStopListeningMessage != true)
                 {
-                    WaitClient();
+                    // A timeout or a stop brings no new message for the handler.
+                    if (!SharedMemoryStructure.WaitOneClient() || _shouldStopListeningMessage)
+                    {
+                        continue;
+                    }
 
                     if (messageHandler != null) {
                         messageHandler(this, new IPCEventArgs(){Message = SharedMemoryStructure.NotifiedMessage});
@@ -139,6 +146,8 @@ namespace Octopus.Common.IPC
                 NotifyClient(new NotifyMessage(){
                     ActionType = SharedActionType.None
                 });
+                // Wakes the listening thread, which waits for a client's message.
+                new SharedMemoryStructure().NotifyServer(new NotifyMessage() { ActionType = SharedActionType.None });
             }
         }
     }

@@ -47,10 +47,11 @@ namespace Octopus.Common.IPC
         }
 
         #region API to Call from Client or Server
-        public static void WaitOneClient()
+        /// <summary>False when the wait timed out without a message.</summary>
+        public static bool WaitOneClient()
         {
             int waitTime = IPCGlobal.IPC_WAIT_TIMEOUT_MIN * 60 * 1000;
-            _clientSignal.WaitOne(waitTime);
+            return _clientSignal.WaitOne(waitTime);
         }
 
         /// <summary>
