@@ -28,6 +28,11 @@ namespace Octopus.Tests
                 conn.Open();
                 new MySqlCommand("CREATE DATABASE " + database + "; CREATE TABLE " + database + ".goods (name VARCHAR(50), price VARCHAR(10))", conn).ExecuteNonQuery();
             }
+            // without remote storage a saved config is kept in a local file and listed at once
+            PluginSystem.Initialize(null);
+            PluginSystem.Load();
+            PluginSystem.SaveExportConfig(new ExportConfig { Name = database + "-local", ExecutingSchedule = new Schedule { Type = ScheduleType.Hours, ScheduleTime = "1" } });
+            Assert.IsTrue(PluginSystem.GetAllExportConfig().Any(c => c.Name == database + "-local"));
             PluginSystem.Initialize(ExportConfigRemoteStorage.Instance);
             AutoExportMoniter.Instance.Initialize();
             var executeConfig = new ExportDataBaseConfig

@@ -64,8 +64,16 @@ namespace Octopus.Plugin.Management
         void taskTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
             LogHelper.LogInfo(String.Format("Exporter({0}) start export to database", _config.Name));
-            Export(_config);
-            LogHelper.LogInfo(String.Format("Exporter({0}) export to database finished", _config.Name));
+            try
+            {
+                Export(_config);
+                LogHelper.LogInfo(String.Format("Exporter({0}) export to database finished", _config.Name));
+            }
+            catch (Exception ex)
+            {
+                // A failed run is logged, and the schedule goes on.
+                LogHelper.LogError(ex);
+            }
             switch (_config.ExecutingSchedule.Type)
             {
                 case ScheduleType.Hours:
@@ -73,7 +81,14 @@ namespace Octopus.Plugin.Management
                 default:
                     throw new NotSupportedException();
             }
-            _timer.Start();
+            lock (this)
+            {
+                // A stopped schedule's timer is closed and not started again.
+                if (sender == _timer)
+                {
+                    _timer.Start();
+                }
+            }
         }
 
         private void Export(ExportConfig config)
@@ -88,11 +103,15 @@ namespace Octopus.Plugin.Management
 
         public void StopSchedule()
         {
-            if(_timer!=null)
+            lock (this)
             {
-                _timer.Stop();
-                _timer.Elapsed -= taskTimer_Elapsed;
-                _timer.Close();
+                if(_timer!=null)
+                {
+                    _timer.Stop();
+                    _timer.Elapsed -= taskTimer_Elapsed;
+                    _timer.Close();
+                    _timer = null;
+                }
             }
         }
     }

@@ -100,6 +100,7 @@ namespace Octopus.Plugin.Management
                 {
                     throw ex;
                 }
+                _allExportConfig[config.ConfigId] = config;
             }
         }
 

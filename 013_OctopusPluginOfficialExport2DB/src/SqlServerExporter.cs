@@ -64,8 +64,7 @@ namespace Octopus.Plugin.OfficialExport2DB
                                         foreach (var item in mappings)
                                         {
                                             // Mappings whose source column is absent are skipped
-                                            // for the copy, but the blank-to-null pass below still
-                                            // indexes that column and would throw on it.
+                                            // for the copy and for the blank-to-null pass below.
                                             if (source.Columns.Contains(item.SourceField))
                                             {
                                                 bulkCopy.ColumnMappings.Add(item.SourceField, item.TargetField);
@@ -73,7 +72,7 @@ namespace Octopus.Plugin.OfficialExport2DB
                                             // The type test is a substring match on the lowercased
                                             // type name, so names such as "datetime2", "smallint"
                                             // or "tinyint" all qualify.
-                                            if (!string.IsNullOrEmpty(item.TargetFieldType))
+                                            if (source.Columns.Contains(item.SourceField) && !string.IsNullOrEmpty(item.TargetFieldType))
                                             {
                                                 string filedType = item.TargetFieldType.ToLower();
                                                 if (filedType.Contains("date") || filedType.Contains("time") || filedType.Contains("int")
@@ -215,9 +214,9 @@ namespace Octopus.Plugin.OfficialExport2DB
                         {
                             parameter.Value = DBNull.Value;
                         }
-                        // This indexes the source column even when it is absent from the table, so
-                        // a missing source column throws here despite the DBNull fallback above.
-                        var value = dataRowField[item.SourceField] == null ? "" : dataRowField[item.SourceField].ToString();
+                        // The value set above, so a missing source column reads as DBNull, which is
+                        // empty.
+                        var value = parameter.Value == null ? "" : parameter.Value.ToString();
                         if (!string.IsNullOrEmpty(item.TargetFieldType)
                             && string.IsNullOrEmpty(value))
                         {

@@ -273,6 +273,8 @@ namespace Octopus.Plugin.OfficialExport2DB
                         default:
                             break;
                     }
+                    // Oracle reads its service name from this text when the list is filled below.
+                    this.cmbSelectDatabase.Text = settings.DataBase;
                     if (cmbSelectDatabase.Items.Count <= 0)
                     {
                         // Fills the list by running the same handler as opening the drop-down.
@@ -341,8 +343,10 @@ namespace Octopus.Plugin.OfficialExport2DB
         /// </summary>
         private void cmbSelectDatabase_DropDown(Object sender, EventArgs e)
         {
+            // Oracle's service name is the text, which BuildExport needs; other types start empty.
+            string serviceName = cmbSelectDatabase.Text;
             cmbSelectDatabase.Items.Clear();
-            cmbSelectDatabase.Text = string.Empty;
+            cmbSelectDatabase.Text = _dataBaseType == DatabaseType.Oracle ? serviceName : string.Empty;
             // Next and Previous stay disabled until the success or error callback runs, so
             // enableControl must be set before the list is opened.
             enableControl.EnablePreviousAndNext(false);
@@ -412,9 +416,8 @@ namespace Octopus.Plugin.OfficialExport2DB
                      enableControl.EnablePreviousAndNext(true);
                      HideConnecting();
                  },(ex)=>{
-                     // The exception text is not shown. The box gets whatever message held when
-                     // the call failed, which may be empty.
-                     SetTestInfo(message);
+                     // The exception text says why the test failed.
+                     SetTestInfo(ex.Message);
                      enableControl.EnablePreviousAndNext(true);
                      HideConnecting();
                  });

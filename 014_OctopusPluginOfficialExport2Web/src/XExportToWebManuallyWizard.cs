@@ -110,7 +110,10 @@ namespace Octopus.Plugin.OfficialExport2Web
                     OctopusMessageBox.Show("设置未完成", string.Format("您没有设置任何导出映射!"), MessageType.Yes);
                     return;
                 }
-                SaveConfig();
+                if (!SaveConfig())
+                {
+                    return;
+                }
                 this.octopusWizardPage.SelectedTab = this.tabPagePublishData;
             }
             else if (this.octopusWizardPage.SelectedTab == this.tabPagePublishData)
@@ -128,6 +131,9 @@ namespace Octopus.Plugin.OfficialExport2Web
                 btnCancel.Enabled = false;
                 bool isShowBrokenSequence = false;
                 txtPublishDataDetail.Text = "正在读取数据……";
+                // The publish fields are read here, on the UI thread, for the export thread.
+                string category = this.txtPublishCategory.Text, user = this.txtPublishUser.Text, address = this.txtPublishInterfaceAddress.Text,
+                    password = this.txtPublishPassword.Text, encoding = this.txtIntefaceEncoding.Text;
                 // The export runs on its own thread, so every control access below goes through
                 // Invoke or BeginInvoke. All three buttons stay disabled until the thread
                 // re-enables them after the loop, in the outer catch, or in ProcessGetDataFailed.
@@ -201,18 +207,19 @@ namespace Octopus.Plugin.OfficialExport2Web
                                 pageIndex++;
                                 received += dt.Rows.Count;
                                 Dictionary<string, string> postParams = new Dictionary<string, string>();
-                                if (!string.IsNullOrEmpty(this.txtPublishCategory.Text))
+                                // SelectedSettings is null while the new-config placeholder is selected.
+                                if (!string.IsNullOrEmpty(category))
                                 {
-                                    postParams["fid"] = this.txtPublishCategory.Text;
-                                    SelectedSettings.CategoryId = this.txtPublishCategory.Text;
+                                    postParams["fid"] = category;
+                                    if (SelectedSettings != null) SelectedSettings.CategoryId = category;
                                 }
-                                if (!string.IsNullOrEmpty(this.txtPublishUser.Text))
+                                if (!string.IsNullOrEmpty(user))
                                 {
-                                    postParams["username"] = this.txtPublishUser.Text;
-                                    SelectedSettings.UserName = this.txtPublishUser.Text;
+                                    postParams["username"] = user;
+                                    if (SelectedSettings != null) SelectedSettings.UserName = user;
                                 }
                                 //异步提交可能会出现发布完成后，程序无响应问题。已经尽量让发布速度平滑。将异步提交改为同步，确保发布进度和时间统计的准确性。
-                                _publisher.Publish(dt, _mappings, postParams, this.txtPublishInterfaceAddress.Text, this.txtPublishPassword.Text, this.txtIntefaceEncoding.Text, this);
+                                _publisher.Publish(dt, _mappings, postParams, address, password, encoding, this);
                                 try
                                 {
                                     // A failure here is swallowed, so the next page is still

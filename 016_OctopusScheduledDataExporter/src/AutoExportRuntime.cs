@@ -105,7 +105,6 @@ namespace Octopus.ScheduledDataExporter
             {
                 configList = new List<ExportSettings>();
                 localConfList.ForEach(e => {
-                    configList.Add(JsonSerialization.Instance.DeserializeObject<ExportSettings>(e.Config));
                     configList.Add(new ExportSettings() { ConfigType = ExportTypeHelper.ConvertToExporterType((API.SDK.UserConfigurationType)e.ConfigType), Name = e.ConfigName, Content = e.Config });
                 });
                 

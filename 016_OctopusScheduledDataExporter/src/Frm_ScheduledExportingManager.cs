@@ -73,7 +73,7 @@ namespace Octopus.ScheduledDataExporter
         /// Restores from the tray. Show must come before the state is set to Normal, or the window
         /// stays hidden.
         /// </summary>
-        private void notifyIcon1_DoubleClick(object sender, EventArgs e)
+        internal void notifyIcon1_DoubleClick(object sender, EventArgs e)
         {
             this.ShowInTaskbar = true;
             notifyIcon1.Visible = false;

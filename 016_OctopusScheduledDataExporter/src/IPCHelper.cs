@@ -23,6 +23,12 @@ namespace Octopus.ScheduledDataExporter
                         {
                             if (GlobalCache.CurrentForm != null)
                             {
+                                // A window hidden in the tray is first restored as the tray icon does.
+                                var manager = GlobalCache.CurrentForm as Frm_ScheduledExportingManager;
+                                if (manager != null && !manager.Visible)
+                                {
+                                    Octopus.UIFramework.CustomControlExtensions.TryInvoke(manager, () => manager.notifyIcon1_DoubleClick(null, System.EventArgs.Empty));
+                                }
                                 // Setting TopMost on and then off raises the window above others
                                 // without leaving it pinned on top.
                                 GlobalCache.CurrentForm.TopMost = true;

@@ -3,8 +3,9 @@
  * their errors, send them to LogHelper, and then return false, null or an empty string, or do
  * nothing. CreateFolder, GetDirectorySize and DirectoryCopy let I/O exceptions through to the
  * caller. SaveFile2ShareFolder chains the share steps: a kernel32 _lopen probe in
- * CheckWritePermission, then ConnectFolder if the probe fails, then CopyFile. MD5File and SHA1File
- * both pass through HashFile, HashData and ByteArrayToHexString to give an uppercase hex digest.
+ * CheckWritePermission, then ConnectFolder if the folder is not seen or the probe fails, then
+ * CopyFile. MD5File and SHA1File both pass through HashFile, HashData and ByteArrayToHexString to
+ * give an uppercase hex digest.
  */
 namespace Octopus.Plugin.Management.Utils
 {
@@ -195,9 +196,9 @@ namespace Octopus.Plugin.Management.Utils
         {
             try
             {
-                // Credentials are used to map the share only when the probe reports that the path
-                // is not writable.
-                if (!CheckWritePermission(shareFolder))
+                // Credentials are used to map the share only when the folder cannot be seen without
+                // them or the probe reports that the path is not writable.
+                if (!Directory.Exists(shareFolder) || !CheckWritePermission(shareFolder))
                 {
                     ConnectFolder(shareFolder, username, password);
                 }
@@ -270,8 +271,9 @@ namespace Octopus.Plugin.Management.Utils
                     status = true;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                LogHelper.LogError(ex);
             }
             finally
             {

@@ -130,7 +130,9 @@ namespace Octopus.Plugin.Management.Utils
 
         public static string SerializerToString(object input)
         {
-            return System.Text.UTF8Encoding.UTF8.GetString(Serializer(input));
+            // Null when Serializer gives null, like the other helpers on an error.
+            byte[] bytes = Serializer(input);
+            return bytes == null ? null : System.Text.UTF8Encoding.UTF8.GetString(bytes);
         }
     }
 }
