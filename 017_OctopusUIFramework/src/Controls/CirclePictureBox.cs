@@ -39,10 +39,9 @@ namespace Octopus.UIFramework.Controls
         [Browsable(false)]
         public new Image Image
         {
-            // A separate auto-property that hides the base Image, so values assigned here never
-            // reach PictureBox.
-            get;
-            set;
+            // Hidden from the designer, and handed on to the base PictureBox.
+            get { return base.Image; }
+            set { base.Image = value; }
         }
 
         /// <summary>
@@ -57,8 +56,9 @@ namespace Octopus.UIFramework.Controls
             }
             set
             {
-                // No repaint is requested. The new picture shows on the next paint or resize.
+                // A repaint is requested, so the new picture shows at once.
                 curPic = value;
+                this.Invalidate();
             }
         }
 

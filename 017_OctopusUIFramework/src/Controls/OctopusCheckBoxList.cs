@@ -24,10 +24,13 @@ namespace Octopus.UIFramework.Controls
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             _itemIndex = e.Index;
+            // An empty list draws its focus with index -1, which has no item.
+            if (e.Index < 0)
+            {
+                return;
+            }
 
-            // Rows are spaced from the top of the control, not from e.Bounds: row i sits at y = i
-            // * (height + 6), e.g. height 16 puts row 2 at y 44.
-            var yOffset = e.Bounds.Height + 6;
+            // Each row is drawn in its own bounds, which follow the scrolling.
             if (this.Enabled == false)
             {
                 // Sets the control's own ForeColor on every item draw, so the property follows
@@ -39,21 +42,21 @@ namespace Octopus.UIFramework.Controls
                 this.ForeColor = OctopusPaint.ForeColor.CheckBox.TextColor();
             }
 
-            DrawBox(e.Graphics, 0, e.Index * yOffset);
+            DrawBox(e.Graphics, e.Bounds.X, e.Bounds.Y);
 
             if (GetItemChecked(e.Index))
             {
-                DrawCheckSymbol(e.Graphics, 0, e.Index * yOffset);
+                DrawCheckSymbol(e.Graphics, e.Bounds.X, e.Bounds.Y);
             }
             else
             {
                 // Paints over a tick with BackColor instead of leaving the previous pixels.
-                ClearCheckSymbol(e.Graphics, 0, e.Index * yOffset);
+                ClearCheckSymbol(e.Graphics, e.Bounds.X, e.Bounds.Y);
             }
 
             // Items must be KeyValuePair<string, string>; the Key is shown, and any other item
             // type throws on the cast. x 20 places the text to the right of the 14 px box.
-            TextRenderer.DrawText(e.Graphics,((KeyValuePair<string, string>)(Items[e.Index])).Key,Font,new Point(20,e.Index*yOffset),ForeColor);
+            TextRenderer.DrawText(e.Graphics,((KeyValuePair<string, string>)(Items[e.Index])).Key,Font,new Point(e.Bounds.X + 20, e.Bounds.Y),ForeColor);
         }
 
         private void DrawCheckSymbol(Graphics g, int middleXOffset, int middleYOffset)
@@ -83,11 +86,12 @@ namespace Octopus.UIFramework.Controls
                 // V
                 var yOffset = middleYOffset;
                 var xOffset = 1 + middleXOffset;
+                // The same points as the tick, so no tick pixel is left.
                 Point[] points =
                 {
                     new Point(1 +xOffset,8+yOffset),
-                    new Point(4 + xOffset, 10 + yOffset),
-                    new Point(10 + xOffset, 4 + yOffset)
+                    new Point(5 + xOffset, 12 + yOffset),
+                    new Point(13 + xOffset, 4 + yOffset)
                 };
 
                 g.DrawLines(symbolPen, points);

@@ -501,8 +501,8 @@ namespace Octopus.UIFramework.Controls
 
         /// <summary>
         /// Clears every other tab button that shares this parent, whatever this button's own IsTab
-        /// is. Parent must be set or the loop throws. Siblings are matched by Name, so one with the
-        /// same Name as this button stays selected. Only the exact OctopusFlatButton type is
+        /// is. Parent must be set or the loop throws. Siblings are told apart by reference, so
+        /// buttons without a Name are cleared too. Only the exact OctopusFlatButton type is
         /// checked, so subclasses are skipped.
         /// </summary>
         private void processTabs()
@@ -511,7 +511,7 @@ namespace Octopus.UIFramework.Controls
             {
                 if (c.GetType() == typeof(OctopusFlatButton))
                 {
-                    if (((OctopusFlatButton)c).IsTab && ((OctopusFlatButton)c).Name != this.Name)
+                    if (((OctopusFlatButton)c).IsTab && c != this)
                         if (this.Parent == ((OctopusFlatButton)c).Parent)
                             ((OctopusFlatButton)c).Selected = false;
                 }

@@ -13,6 +13,10 @@ namespace Octopus.UIFramework.Controls {
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            // The tooltip is no component of the container, so it is released here.
+            if (disposing) {
+                toolTip.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -76,7 +76,7 @@ namespace Octopus.UIFramework.Controls
             set { lnkText.ActiveLinkColor = value; }
         }
 
-        private Color _linkColor = ColorTranslator.FromHtml("#55555");
+        private Color _linkColor = ColorTranslator.FromHtml("#555555");
         /// <summary>
         /// 获取或设置显示普通链接时使用的颜色。
         /// </summary>

@@ -83,6 +83,7 @@ namespace Octopus.UIFramework.Controls
             // works before the panel is first shown.
             CreateControl();
             InitializeComponent();
+            this.SizeChanged += new EventHandler(OctopusLoadingPanel_SizeChanged);
         }
 
         #endregion
@@ -109,8 +110,7 @@ namespace Octopus.UIFramework.Controls
         void OctopusLoadingPanel_SizeChanged(object sender, EventArgs e)
         {
             // Resetting the flag makes the next paint refill the whole background at the new size.
-            // Otherwise the newly exposed area stays unpainted. This handler is not subscribed
-            // anywhere in this class.
+            // Otherwise the newly exposed area stays unpainted. The constructor subscribes it.
             isNotExecuted = true;
         }
 
@@ -158,9 +158,9 @@ namespace Octopus.UIFramework.Controls
             {
                 height = progressTextBar.Height;
                 width = progressTextBar.Width;
-                // The bar is recentred on every paint so that it follows size changes. Centring is
-                // offset by Location, as are the text and image.
-                progressTextBar.Location = new System.Drawing.Point(this.Location.X + (this.Width - progressTextBar.Width) / 2, this.Location.Y + (this.Height - progressTextBar.Height) / 2);
+                // The bar is recentred on every paint so that it follows size changes. It is a child,
+                // so it is placed in the panel's own coordinates, as are the text and image.
+                progressTextBar.Location = new System.Drawing.Point((this.Width - progressTextBar.Width) / 2, (this.Height - progressTextBar.Height) / 2);
             }
             // draw the text
             if (!string.IsNullOrEmpty(this.Text))
@@ -168,11 +168,11 @@ namespace Octopus.UIFramework.Controls
                 using (Brush textBrush = new SolidBrush(Color.Black))
                 {
                     System.Drawing.SizeF sz = e.Graphics.MeasureString(this.Text, this.Font);
-                    float x = this.Location.X + (this.Width - sz.Width) / 2;
+                    float x = (this.Width - sz.Width) / 2;
                     // The text starts just below the image or bar, which is centred vertically.
                     // For example, with a panel height of 400 and an image height of 64, y is
-                    // Location.Y + 168 + 64 = Location.Y + 232.
-                    float y = this.Location.Y + (this.Height - height) / 2 + height;
+                    // 168 + 64 = 232.
+                    float y = (this.Height - height) / 2 + height;
                     e.Graphics.DrawString(this.Text, this.Font, textBrush, x, y);
                 }
             }
@@ -183,7 +183,7 @@ namespace Octopus.UIFramework.Controls
                 // advances the bitmap to the current frame before drawing it.
                 AnimateImage();
                 ImageAnimator.UpdateFrames(loadingAnimator);
-                e.Graphics.DrawImage(loadingAnimator, this.Location.X + (this.Width - width) / 2, this.Location.Y + (this.Height - height) / 2, width, height);
+                e.Graphics.DrawImage(loadingAnimator, (this.Width - width) / 2, (this.Height - height) / 2, width, height);
             }
         }
 
@@ -227,11 +227,11 @@ namespace Octopus.UIFramework.Controls
                 if (showLoadingImage && loadingAnimator != null)
                 {
                     // The bitmap is static and shared between all panels. Stopping it removes only
-                    // the handler passed in, and here that is null.
-                    ImageAnimator.StopAnimate(loadingAnimator, null);
+                    // the handler passed in, which is this panel's.
+                    ImageAnimator.StopAnimate(loadingAnimator, new EventHandler(OnFrameChanged));
                 }
                 this.Hide();
-                this.Dispose(this.Disposing);
+                this.Dispose();
             };
 
             // BeginInvoke returns immediately, so the panel is still visible when this method
@@ -288,11 +288,11 @@ namespace Octopus.UIFramework.Controls
         public bool Transparent
         {
             get { return transparent; }
-            // Invalidate redraws the panel, but the background is refilled only while
-            // isNotExecuted is still true.
+            // The background is refilled on the next paint.
             set
             {
                 transparent = value;
+                isNotExecuted = true;
                 this.Invalidate();
             }
         }
@@ -310,6 +310,7 @@ namespace Octopus.UIFramework.Controls
                 // The value is passed to Color.FromArgb during painting, so it must stay within 0
                 // to 255 or painting throws.
                 alpha = value;
+                isNotExecuted = true;
                 this.Invalidate();
             }
         }

@@ -54,9 +54,9 @@ namespace Octopus.UIFramework.Controls
 
         private void txtContent_LostFocus(object sender, EventArgs e)
         {
-            // A null or empty Placeholder leaves the text box visible. Otherwise the label covers
-            // it on every focus loss, whatever text has been entered.
-            if (!string.IsNullOrEmpty(Placeholder))
+            // The label covers the text box on focus loss only when IsAutoShowPlaceholder is set, a
+            // Placeholder is given and no text has been entered.
+            if (IsAutoShowPlaceholder && !string.IsNullOrEmpty(Placeholder) && string.IsNullOrEmpty(txtContent.Text))
             {
                 ShowPlaceholder(Placeholder);
             }

@@ -162,9 +162,9 @@ namespace Octopus.UIFramework.Controls
             }
             set
             {
-                // Checked against the current Width. Setting ProgressSpace before the control is
-                // sized can throw for values that would be valid later.
-                if ((value > this.Width) || (value < 0))
+                // Checked against the Width once the control is created; during initialization the
+                // Size may still be set after this property.
+                if ((this.Created && value > this.Width) || (value < 0))
                 {
                     throw new ArgumentOutOfRangeException("ProgressSpace value must be < Width and >= 0.", (Exception)null);
                 }
@@ -239,12 +239,12 @@ namespace Octopus.UIFramework.Controls
                 {
                     return;
                 }
+                int oldValue = base.Value;
                 base.Value = value;
                 if (ValueChanged != null)
                 {
-                    // Both arguments carry the same value, because base.Value has already been set
-                    // when the event is raised.
-                    ValueChanged(this, new ValueChangedEventArgs(base.Value, value));
+                    // The value before the change is kept for the handlers.
+                    ValueChanged(this, new ValueChangedEventArgs(oldValue, value));
                 }
                 Invalidate();
             }

@@ -92,7 +92,12 @@ namespace Octopus.UIFramework.Controls
         public OctopusColorStyle ColorStyle
         {
             get { return octopusProgressBar1.ColorStyle; }
-            set { octopusProgressBar1.ColorStyle = value; }
+            set
+            {
+                octopusProgressBar1.ColorStyle = value;
+                // The caption follows the bar's colour style.
+                label1.ForeColor = Drawing.OctopusPaint.ForeColor.ProgressBar.Normal(value);
+            }
         }
 
         private void octopusProgressBar1_ValueChanged(object sender, ValueChangedEventArgs eventArgs)

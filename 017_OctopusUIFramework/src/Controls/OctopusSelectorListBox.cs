@@ -68,6 +68,8 @@ namespace Octopus.UIFramework.Controls
         public OctopusSelectorListBox()
         {
             InitializeComponent();
+            // The base list box draws through OnDrawItem only in an owner-draw mode.
+            base.DrawMode = DrawMode.OwnerDrawVariable;
 
             ItemHeight = 30;
             // The font is built once from the field defaults; later FontSize or FontWeight changes
@@ -131,6 +133,8 @@ namespace Octopus.UIFramework.Controls
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
+            // Subscribers to MouseMove are raised on every move.
+            base.OnMouseMove(e);
             // After a tick that finds no item under the pointer, this flag stays set and the timer
             // stays off, so moves are ignored until the mouse leaves.
             if (_hoverDone)

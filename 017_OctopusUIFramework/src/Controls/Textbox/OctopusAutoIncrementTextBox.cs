@@ -62,8 +62,9 @@ namespace Octopus.UIFramework.Controls.Textbox
                 return;
             }
 
-            // With value 0, a typed multiple of ten is divided by ten, so "50" is stored as 5.
-            if (this._actualValue == 0 && number % 10 == 0)
+            // With value 0, a digit typed before that 0 leaves the caret ahead of it, so "5|0" is
+            // stored as 5; "50" typed or pasted whole is kept.
+            if (this._actualValue == 0 && number % 10 == 0 && txtNumber.SelectionStart < txtNumber.Text.Length)
             {
                 number /= 10;
             }
@@ -181,12 +182,11 @@ namespace Octopus.UIFramework.Controls.Textbox
 
         private void btnUp_Click(object sender, EventArgs e)
         {
-            // Steps from the displayed text, and only the starting value is compared with the
-            // limit.
+            // Steps from the displayed text and stops at the limit.
             if (int.TryParse(this.txtNumber.Text, out int value))
             {
                 if (value < maxValue)
-                    this.Value = value + this.increase;
+                    this.Value = Math.Min(value + this.increase, maxValue);
             }
         }
 
@@ -195,7 +195,7 @@ namespace Octopus.UIFramework.Controls.Textbox
             if (int.TryParse(this.txtNumber.Text, out int value))
             {
                 if (value > minValue)
-                    this.Value = value - this.increase;
+                    this.Value = Math.Max(value - this.increase, minValue);
             }
         }
 
