@@ -22,12 +22,21 @@ namespace Octopus.Tests
         [Test]
         public void AStoppedIpcServerEndsItsListeningThread()
         {
+            // in a domain of its own, because Mono keeps a server channel registered under its own name
+            var domain = AppDomain.CreateDomain("ipc", null, AppDomain.CurrentDomain.SetupInformation);
+            domain.DoCallBack(StartAndStopListening);
+            Assert.IsTrue((bool)domain.GetData("ended"), "the listening thread ends on a stop");
+            AppDomain.Unload(domain);
+        }
+
+        private static void StartAndStopListening()
+        {
             var server = new IPCServer();
             server.InitialChannel("test-" + Guid.NewGuid());
             server.StartListeningMessage((s, e) => { });
             var thread = (Thread)typeof(IPCServer).GetField("_listeningThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(server);
             server.EndListeningMessage();
-            Assert.IsTrue(thread.Join(5000), "the listening thread ends on a stop");
+            AppDomain.CurrentDomain.SetData("ended", thread.Join(5000));
             server.DisposeChannel();
         }
 
