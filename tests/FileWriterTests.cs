@@ -15,6 +15,15 @@ namespace Octopus.Tests
         /// <summary>The writer's IPC server can be started once per process.</summary>
         private static string Uri => _uri ?? (_uri = FileWriterWrapper.StartIpcServer());
 
+        /// <summary>A table of one row.</summary>
+        private static DataTable Plum()
+        {
+            var table = new DataTable("rows");
+            table.Columns.Add("Name");
+            table.Rows.Add("plum");
+            return table;
+        }
+
         [Test]
         public void WriterProcessWritesTheTableSharedOverIpc()
         {
@@ -44,9 +53,7 @@ namespace Octopus.Tests
         public void AWriteThatFailsIsReportedAsFailedWithoutWaitingForTheTimeout()
         {
             Environment.CurrentDirectory = TestContext.CurrentContext.TestDirectory;
-            var table = new DataTable("rows");
-            table.Columns.Add("Name");
-            table.Rows.Add("plum");
+            var table = Plum();
             int duplicateIndex = 0;
             string uri = Uri;
             var write = new System.Threading.Thread(() => FileWriterWrapper.WriteFile(table, Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "missing.xls"), FileType.Excel2003, uri, ref duplicateIndex)) { IsBackground = true };
@@ -58,9 +65,7 @@ namespace Octopus.Tests
         [Test]
         public void WriterProgramEndsWithExitCodeZeroOnceTheFileHoldsTheRows()
         {
-            var table = new DataTable("rows");
-            table.Columns.Add("Name");
-            table.Rows.Add("plum");
+            var table = Plum();
             FileSource.Target = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
             FileSource.FileType = FileType.Excel2003;
             FileSource.Data = table;
