@@ -1,4 +1,4 @@
-namespace Octopus.Guard .Properties {
+namespace Octopus.Guard.Properties {
     
     
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
