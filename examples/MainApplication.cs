@@ -1,7 +1,7 @@
 /*
  * An example of the main application's part, which the first commit does not hold: it asks an
- * exporter window (010) started with a key for its export's status, or closes it, over IPC; and it
- * writes a table to an Excel file through the exporter library (003), which starts
+ * exporter window started with a key for its export's status, or closes it, over IPC; and it
+ * writes a table to an Excel file through the exporter library, which starts
  * Octopus.FileWriter.exe from the working folder.
  */
 using System;
