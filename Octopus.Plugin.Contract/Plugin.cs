@@ -106,7 +106,7 @@ namespace Octopus.Plugin.Contract
         UserControl GetExportWizard();
     }
 
-    //represent a data exporter which is configuraable.
+    //represent a data exporter which is configurable.
     public interface IAutoExportPlugin : IDataExportPlugin, ICloneable
     {
         UserControl GetConfigWizard();
