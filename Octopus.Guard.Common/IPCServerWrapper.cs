@@ -6,7 +6,7 @@ namespace Octopus.Guard.Common
     {
         private IPCServer _ipcServer;
 
-        public void StartListeningMessage(string channelName, EventHandler<IPCEventArgs> hanlder)
+        public void StartListeningMessage(string channelName, EventHandler<IPCEventArgs> handler)
         {
             if (this.ChannelExist(channelName))
             {
@@ -19,7 +19,7 @@ namespace Octopus.Guard.Common
             }
 
             this._ipcServer.InitialChannel(channelName, null, null);
-            this._ipcServer.StartListeningMessage(hanlder);
+            this._ipcServer.StartListeningMessage(handler);
         }
 
         public void EndListeningMessage()
