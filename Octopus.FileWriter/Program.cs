@@ -15,8 +15,7 @@ namespace Octopus.FileWriter
             try
             {
                 // Only the first argument is read; extra arguments are ignored.
-                string path = args[0];
-                FileWriterWrapper.WriteFile(path);
+                FileWriterWrapper.WriteFile(args[0]);
 
                 Console.WriteLine("Mission Complete!");
                 // Blocks until input arrives, keeping the console window open.
