@@ -55,7 +55,7 @@ namespace Octopus.Guard
                 FileMode fileMode = File.Exists(fileName)
                        ? FileMode.Append
                        : FileMode.Create;
-                Encoding encoding = System.Text.Encoding.UTF8;
+                Encoding encoding = Encoding.UTF8;
                 string s = string.Format("\r\n [{0}]: ", DateTime.Now.ToString("HH:mm:ss"))
                         + message;
                 byte[] bytes = encoding.GetBytes(s);

@@ -19,12 +19,12 @@ namespace Octopus.Guard
                             GlobalCache.PushWatchingProcess(e.Message.Id, e.Message.MessageContent);
                             break;
                         }
-                    case SharedActionType.PopWatchingProcess://process start sucessfully, stop watching
+                    case SharedActionType.PopWatchingProcess://process started successfully, stop watching
                         {
                             GlobalCache.PopWatchingProcess(e.Message.Id);
                             break;
                         }
-                    case SharedActionType.RefreshWatchingTime://refresh watiching process
+                    case SharedActionType.RefreshWatchingTime://refresh watching process
                         {
                             GlobalCache.RefreshWatchingTime(e.Message.Id);
                             break;

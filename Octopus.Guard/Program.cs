@@ -111,7 +111,7 @@ namespace Octopus.Guard
                         if (process != null && !process.HasExited && processWindow == IntPtr.Zero)
                         {
                             failedWatchingProcesses.Add(kvp.Key, kvp.Value);
-                            GlobalCache.Log(string.Format("Application start failed, ProcessId: {0}, WindowHandler: {1} (shoud be null).", kvp.Key, processWindow));
+                            GlobalCache.Log(string.Format("Application start failed, ProcessId: {0}, WindowHandler: {1} (should be null).", kvp.Key, processWindow));
                             continue;
                         }
                         else
@@ -133,7 +133,7 @@ namespace Octopus.Guard
                     {
                         GlobalCache.PopWatchingProcess(failedProcess.Key);
                         GlobalCache.KillProcess(failedProcess.Key);
-                        System.Threading.Thread.Sleep(500);
+                        Thread.Sleep(500);
                         GlobalCache.RestartApplication(failedProcess.Value);
                     }
                     catch (Exception ex)
@@ -171,7 +171,7 @@ namespace Octopus.Guard
                         CloseGuard();
                     }
 
-                    System.Threading.Thread.Sleep(1000);
+                    Thread.Sleep(1000);
                     if (GlobalCache.WatchingProcesses.Count <= 0)
                     {
                         CloseGuard();
