@@ -46,8 +46,7 @@ namespace Octopus.API.SDK
             // null.
             var url = string.Format("{0}/api/user/concurrency?concurrency={1}", Constants.BaseUrl, concurrency);
             string accessToken = string.Format("{0} {1}", token.Token_Type, token.Access_Token);
-            var result = HttpHelper.Post<ErrorMessage>(url, null, accessToken);
-            return result;
+            return HttpHelper.Post<ErrorMessage>(url, null, accessToken);
         }
 
         /// <summary>
@@ -59,8 +58,7 @@ namespace Octopus.API.SDK
         {
             var url = string.Format("{0}/api/user/concurrency", Constants.BaseUrl);
             string accessToken = string.Format("{0} {1}", token.Token_Type, token.Access_Token);
-            var result = HttpHelper.Get<ResultModel<int>>(url, accessToken);
-            return result;
+            return HttpHelper.Get<ResultModel<int>>(url, accessToken);
         }
 
         /// <summary>
@@ -72,8 +70,7 @@ namespace Octopus.API.SDK
         {
             var url = string.Format("{0}/api/account/getLargestCloudNodes", Constants.BaseUrl);
             string accessToken = string.Format("{0} {1}", token.Token_Type, token.Access_Token);
-            var result = HttpHelper.Get<ResultModel<int>>(url, accessToken);
-            return result;
+            return HttpHelper.Get<ResultModel<int>>(url, accessToken);
         }
 
         /// <summary>

@@ -28,8 +28,7 @@ namespace Octopus.API.SDK
             // The caller's current rule version goes in the query string, e.g. currentVersion=3.
             var url = string.Format("{0}/api/adBlock/getCommonRule?currentVersion={1}", Constants.BaseUrl, currentVersion);
             string accessToken = string.Format("{0} {1}", token.Token_Type, token.Access_Token);
-            var result = HttpHelper.Get<ResultModel<CommonRule>>(url, accessToken);
-            return result;
+            return HttpHelper.Get<ResultModel<CommonRule>>(url, accessToken);
         }
 
         /// <summary>
@@ -42,8 +41,7 @@ namespace Octopus.API.SDK
             // Returns the same CommonRule type as GetCommonRule; only the endpoint differs.
             var url = string.Format("{0}/api/adBlock/GetFilterRuleFile?currentVersion={1}", Constants.BaseUrl, currentVersion);
             string accessToken = string.Format("{0} {1}", token.Token_Type, token.Access_Token);
-            var result = HttpHelper.Get<ResultModel<CommonRule>>(url, accessToken);
-            return result;
+            return HttpHelper.Get<ResultModel<CommonRule>>(url, accessToken);
         }
     }
 }

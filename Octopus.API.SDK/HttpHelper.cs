@@ -135,8 +135,7 @@ namespace Octopus.API.SDK
                         throw new Exception("server_error");
                     }
 
-                    var result = Json2.Instance.ToObject<TokenData>(responseText);
-                    return result;
+                    return Json2.Instance.ToObject<TokenData>(responseText);
                 }
             }
             catch (WebException ex)
@@ -182,23 +181,20 @@ namespace Octopus.API.SDK
         public static TResult Post<TResult>(string url, IEnumerable<KeyValuePair<string, string>> nameValueCollection, string authorization) where TResult : class, new()
         {
             string param = BuildFormParamater(nameValueCollection);
-            var result = Post<TResult>(url, param, authorization, "application/x-www-form-urlencoded");
-            return result;
+            return Post<TResult>(url, param, authorization, "application/x-www-form-urlencoded");
         }
 
         public static TResult Post<TResult>(string url, IEnumerable<KeyValuePair<string, string>> nameValueCollection, TokenData token) where TResult : class, new()
         {
             var auth = $"{token.Token_Type} {token.Access_Token}";
             string param = BuildFormParamater(nameValueCollection);
-            var result = Post<TResult>(url, param, auth, "application/x-www-form-urlencoded");
-            return result;
+            return Post<TResult>(url, param, auth, "application/x-www-form-urlencoded");
         }
 
         public static TResult Put<TResult>(string url, IEnumerable<KeyValuePair<string, string>> nameValueCollection, string authorization) where TResult : class, new()
         {
             string param = BuildFormParamater(nameValueCollection);
-            var result = RESTFullRequest<TResult>(RequestType.PUT, url, param, authorization, "application/x-www-form-urlencoded");
-            return result;
+            return RESTFullRequest<TResult>(RequestType.PUT, url, param, authorization, "application/x-www-form-urlencoded");
         }
 
         /// <summary>
@@ -209,8 +205,7 @@ namespace Octopus.API.SDK
         public static TResult Post<TResult>(string url, string authorization, object objToJson) where TResult : class, new()
         {
             var param = ObjToJson(objToJson);
-            var result = RESTFullRequest<TResult>(RequestType.POST, url, param, authorization, "application/json");
-            return result;
+            return RESTFullRequest<TResult>(RequestType.POST, url, param, authorization, "application/json");
         }
 
         public static TResult Post<TResult>(string url, string param, string authorization, string contentType) where TResult : class, new()
@@ -253,15 +248,13 @@ namespace Octopus.API.SDK
         public static TResult Post<TSource, TResult>(string url, TSource param, string authorization, string contentType) where TSource : class, new() where TResult : class, new()
         {
             string reqParam = Json2.Instance.ToJson(param);
-            var result = Post<TResult>(url, reqParam, authorization, contentType);
-            return result;
+            return Post<TResult>(url, reqParam, authorization, contentType);
         }
 
         public static TResult Post<TSource, TResult>(string url, TSource param, string authorization) where TSource : class, new() where TResult : class, new()
         {
             string reqParam = Json2.Instance.ToJson(param);
-            var result = Post<TResult>(url, reqParam, authorization, "application/json");
-            return result;
+            return Post<TResult>(url, reqParam, authorization, "application/json");
         }
 
         /// <summary>

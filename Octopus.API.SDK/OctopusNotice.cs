@@ -25,8 +25,7 @@ namespace Octopus.API.SDK
             // version is inserted into the query string as given, without URL encoding.
             var url = string.Format("{0}/api/OctopusNotice/CheckNotice?version={1}", Constants.BaseUrl, version);
             string accessToken = string.Format("{0} {1}", token.Token_Type, token.Access_Token);
-            var result = HttpHelper.Get<ResultModel<OctopusNoticeEntity>>(url, accessToken);
-            return result;
+            return HttpHelper.Get<ResultModel<OctopusNoticeEntity>>(url, accessToken);
         }
     }
 }
