@@ -173,10 +173,8 @@ namespace Octopus.Common
             _isFaulted = false;
             //运行线程
             _thread = new Thread(threadStart);
-            System.Globalization.CultureInfo thCultureInf = null;
             // The worker's UI culture is always zh-CN, whatever the caller's culture is.
-            thCultureInf = new System.Globalization.CultureInfo("zh-CN");
-            _thread.CurrentUICulture = thCultureInf;
+            _thread.CurrentUICulture = new System.Globalization.CultureInfo("zh-CN");
             // As a background thread, the worker does not keep the process alive at exit.
             _thread.IsBackground = true;
             _thread.Start();

@@ -176,8 +176,7 @@ namespace Octopus.Common
            }
            string json = File.ReadAllText(path, encoding);
            // Empty or whitespace-only JSON deserializes to null rather than throwing.
-           T result = JsonConvert.DeserializeObject<T>(json);
-           return result;
+           return JsonConvert.DeserializeObject<T>(json);
        }
     }
 }

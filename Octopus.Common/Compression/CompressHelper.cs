@@ -24,20 +24,20 @@ namespace Octopus.Common.Compression
 			{
 				// Reads entries in archive order and returns the text of the first non-directory
 				// entry; returns null when the archive holds no file entries.
-				ZipInputStream ztream = new ZipInputStream(fsIn);
+				ZipInputStream zipStream = new ZipInputStream(fsIn);
 				ZipEntry theEntry;
-				while ((theEntry = ztream.GetNextEntry()) != null)
+				while ((theEntry = zipStream.GetNextEntry()) != null)
 				{
 					if (!theEntry.IsDirectory)
 					{
 						// The reader is left undisposed so the zip stream is closed only once,
 						// below.
-						strResult = new StreamReader(ztream).ReadToEnd();
+						strResult = new StreamReader(zipStream).ReadToEnd();
 						break;
 					}
 				}
-				ztream.Close();
-				ztream.Dispose();
+				zipStream.Close();
+				zipStream.Dispose();
 			}
 			return strResult;
 		}
@@ -175,13 +175,13 @@ namespace Octopus.Common.Compression
 				}
 
 				//创建新数组用来存放文本长度的byte和真正文本内容
-				byte[] buffer2 = new byte[4 + ms.Length];
-				System.Buffer.BlockCopy(ms.ToArray(), 0, buffer2, 4, (Int32)ms.Length);
+				byte[] prefixedBuffer = new byte[4 + ms.Length];
+				System.Buffer.BlockCopy(ms.ToArray(), 0, prefixedBuffer, 4, (Int32)ms.Length);
 				// Output layout is a 4-byte length prefix followed by the gzip data; UnZipText
 				// skips these 4 bytes.
-				System.Buffer.BlockCopy(BitConverter.GetBytes(count), 0, buffer2, 0, 4);
+				System.Buffer.BlockCopy(BitConverter.GetBytes(count), 0, prefixedBuffer, 0, 4);
 
-				return buffer2;
+				return prefixedBuffer;
 			}
 		}
 		#endregion
@@ -207,12 +207,12 @@ namespace Octopus.Common.Compression
 			{
 				using (MemoryStream ms = new MemoryStream())
 				{
-					int msgLenth = BitConverter.ToInt32(buffer, 0);
+					int msgLength = BitConverter.ToInt32(buffer, 0);
 					ms.Write(buffer, 4, buffer.Length - 4);
 
 					byte[] writeData = new byte[1024];
 					ms.Position = 0;
-					StringBuilder sUnCompString = new StringBuilder();
+					StringBuilder unzippedText = new StringBuilder();
 					// The decoder keeps a byte or a surrogate half that a read ends with for the next
 					// read.
 					System.Text.Decoder decoder = System.Text.Encoding.Unicode.GetDecoder();
@@ -222,11 +222,11 @@ namespace Octopus.Common.Compression
 						int decompressionLength;
 						while ((decompressionLength = zip.Read(writeData, 0, writeData.Length)) != 0)
 						{
-							sUnCompString.Append(chars, 0, decoder.GetChars(writeData, 0, decompressionLength, chars, 0));
+							unzippedText.Append(chars, 0, decoder.GetChars(writeData, 0, decompressionLength, chars, 0));
 						}
 
 					}
-					result = sUnCompString.ToString();
+					result = unzippedText.ToString();
 					// Trailing NUL characters are removed, which also strips any that were part of
 					// the original text.
 					if (result.EndsWith("\0"))

@@ -16,8 +16,7 @@ namespace Octopus.Common.IPC
             string url = string.Format(IPCGlobal.IPC_CH_URL_FORMAT, channelName, IPCGlobal.IPC_SHARED_MEM_NAME);
             try
             {
-                var obj = (SharedMemoryStructure)Activator.GetObject(typeof(SharedMemoryStructure), url);
-                return obj;
+                return (SharedMemoryStructure)Activator.GetObject(typeof(SharedMemoryStructure), url);
             }
             catch (Exception)
             {
