@@ -20,7 +20,7 @@ namespace Octopus.Plugin.Management
         ExportConfig _config;
 
         System.Timers.Timer _timer;
-        IAutoExportPlugin _expoter;
+        IAutoExportPlugin _exporter;
 
         public AutoExportDriver(IAutoDataExporterRuntime runtime)
         {
@@ -31,8 +31,8 @@ namespace Octopus.Plugin.Management
         {
             // If no exporter of this type is registered, or it is not an IAutoExportPlugin,
             // nothing is scheduled and StopSchedule later finds no timer.
-            _expoter = PluginSystem.GetExporterByType(config.PluginType) as IAutoExportPlugin;
-            if (_expoter != null)
+            _exporter = PluginSystem.GetExporterByType(config.PluginType) as IAutoExportPlugin;
+            if (_exporter != null)
             {
                 _config = config;
                 _timer = new System.Timers.Timer();
@@ -95,7 +95,7 @@ namespace Octopus.Plugin.Management
         {
             // Cloning gives each run its own instance to initialize, leaving the shared registered
             // exporter untouched.
-            IAutoExportPlugin exporter = (_expoter as ICloneable).Clone() as IAutoExportPlugin;
+            IAutoExportPlugin exporter = (_exporter as ICloneable).Clone() as IAutoExportPlugin;
             exporter.Intialize(config);
             exporter.SetPluginContainer(_runtime);
             exporter.Export();

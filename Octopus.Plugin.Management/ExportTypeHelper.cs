@@ -15,11 +15,11 @@ namespace Octopus.Plugin.Management
         /// Example: ExporterType.DatabaseManual gives DatabaseManual, which ConvertToExporterType
         /// turns back into DatabaseManual.
         /// </summary>
-        public static UserConfigurationType ConvertToUserConfigType(ExporterType exproterType)
+        public static UserConfigurationType ConvertToUserConfigType(ExporterType exporterType)
         {
             // Default for exporter types not listed below.
             UserConfigurationType returnValue = UserConfigurationType.AutoExport;
-            switch (exproterType)
+            switch (exporterType)
             { 
                 case ExporterType.DatabaseManual:
                     returnValue = UserConfigurationType.DatabaseManual;

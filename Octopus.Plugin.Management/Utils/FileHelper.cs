@@ -418,11 +418,11 @@ namespace Octopus.Plugin.Management.Utils
         public static long GetDirectorySize(string dirPath)
         {
             if (!Directory.Exists(dirPath)) return 0;
-            long l = 0;
+            long size = 0;
             DirectoryInfo di = new DirectoryInfo(dirPath);
             foreach (var fileInfo in di.GetFiles())
             {
-                l += fileInfo.Length;
+                size += fileInfo.Length;
             }
             var subDirs = di.GetDirectories();
 
@@ -431,10 +431,10 @@ namespace Octopus.Plugin.Management.Utils
                 for (int i = 0; i < subDirs.Length; i++)
                 {
                     var dir = subDirs[i];
-                    l += GetDirectorySize(dir.FullName);
+                    size += GetDirectorySize(dir.FullName);
                 }
             }
-            return l;
+            return size;
         }
 
         /// <summary>

@@ -36,8 +36,7 @@ namespace Octopus.Plugin.Management.Utils
                         // Normalization false keeps attribute values as written.
                         reader.XmlResolver = null;
                         reader.Normalization = false;
-                        var result = s.Deserialize(reader);
-                        return result;
+                        return s.Deserialize(reader);
                     }
 
                 }
@@ -94,8 +93,7 @@ namespace Octopus.Plugin.Management.Utils
                     {
                         reader.XmlResolver = null;
                         reader.Normalization = false;
-                        var result =(T) s.Deserialize(reader);                        
-                        return result;
+                        return (T)s.Deserialize(reader);
                     }
 
                 }
