@@ -132,33 +132,33 @@ namespace Octopus.DataExporter.Library
                         ipaddressParameter.Value = ipAddress;
                         cmd.Parameters.Add(ipaddressParameter);
 
-                        IDbDataParameter userNameParemeter = cmd.CreateParameter();
-                        userNameParemeter.ParameterName = "UserName";
-                        userNameParemeter.Value = userName;
-                        cmd.Parameters.Add(userNameParemeter);
+                        IDbDataParameter userNameParameter = cmd.CreateParameter();
+                        userNameParameter.ParameterName = "UserName";
+                        userNameParameter.Value = userName;
+                        cmd.Parameters.Add(userNameParameter);
 
-                        IDbDataParameter passParemeter = cmd.CreateParameter();
-                        passParemeter.ParameterName = "Password";
-                        passParemeter.Value = password;
-                        cmd.Parameters.Add(passParemeter);
-
-
-                        IDbDataParameter portParemeter = cmd.CreateParameter();
-                        portParemeter.ParameterName = "Port";
-                        portParemeter.Value = port;
-                        cmd.Parameters.Add(portParemeter);
+                        IDbDataParameter passParameter = cmd.CreateParameter();
+                        passParameter.ParameterName = "Password";
+                        passParameter.Value = password;
+                        cmd.Parameters.Add(passParameter);
 
 
-                        IDbDataParameter isusageParemeter = cmd.CreateParameter();
-                        isusageParemeter.ParameterName = "IsUsageProxy";
-                        isusageParemeter.Value = isUsageProxy;
-                        cmd.Parameters.Add(isusageParemeter);
+                        IDbDataParameter portParameter = cmd.CreateParameter();
+                        portParameter.ParameterName = "Port";
+                        portParameter.Value = port;
+                        cmd.Parameters.Add(portParameter);
+
+
+                        IDbDataParameter isusageParameter = cmd.CreateParameter();
+                        isusageParameter.ParameterName = "IsUsageProxy";
+                        isusageParameter.Value = isUsageProxy;
+                        cmd.Parameters.Add(isusageParameter);
  
 
-                        IDbDataParameter selectedIndexParemeter = cmd.CreateParameter();
-                        selectedIndexParemeter.ParameterName = "SelectedIndex";
-                        selectedIndexParemeter.Value = selectedIndex;
-                        cmd.Parameters.Add(selectedIndexParemeter);
+                        IDbDataParameter selectedIndexParameter = cmd.CreateParameter();
+                        selectedIndexParameter.ParameterName = "SelectedIndex";
+                        selectedIndexParameter.Value = selectedIndex;
+                        cmd.Parameters.Add(selectedIndexParameter);
 
                         // Existing rows are kept, so repeated calls to the public SaveFile leave
                         // several rows, and GetProxyServer returns only the first one it reads.

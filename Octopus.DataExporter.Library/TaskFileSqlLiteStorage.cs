@@ -863,9 +863,9 @@ namespace Octopus.DataExporter.Library
 
             // Called after the first connection has been disposed. It also creates a zero
             // TaskEnable row if the job has none.
-            var totalPaied = GetTaskEnableCount(taskId);
+            var totalPaid = GetTaskEnableCount(taskId);
 
-            return Math.Max(fileCount - totalPaied,0);
+            return Math.Max(fileCount - totalPaid,0);
         }
 
         /// <summary>

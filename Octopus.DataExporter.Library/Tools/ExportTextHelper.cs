@@ -16,7 +16,7 @@ namespace Octopus.DataExporter.Library.Tools
         public static void ExportToCsv(DataTable dt, string filePath)
         {
             StringBuilder sb = new StringBuilder();
-            StringBuilder linesb = new StringBuilder();
+            StringBuilder lineBuilder = new StringBuilder();
             int i = 0;
 
             StreamWriter sw = new StreamWriter(new FileStream(filePath, FileMode.CreateNew), Encoding.Unicode);
@@ -34,17 +34,17 @@ namespace Octopus.DataExporter.Library.Tools
             //values
             foreach (DataRow dr in dt.Rows)
             {
-                linesb.Remove(0, linesb.Length);
+                lineBuilder.Remove(0, lineBuilder.Length);
 
                 for (i = 0; i <= dt.Columns.Count - 1; i++)
                 {
                     // DBNull and empty values become an empty, unquoted field.
-                    linesb.Append(ReplaceCsvChar(dr[i] == DBNull.Value ? "" : dr[i].ToString()));
-                    linesb.Append(",");
+                    lineBuilder.Append(ReplaceCsvChar(dr[i] == DBNull.Value ? "" : dr[i].ToString()));
+                    lineBuilder.Append(",");
                 }
 
-                linesb.Remove(linesb.Length - 1, 1);
-                sw.WriteLine(linesb);
+                lineBuilder.Remove(lineBuilder.Length - 1, 1);
+                sw.WriteLine(lineBuilder);
             }
 
             sw.Close();

@@ -162,11 +162,11 @@ namespace Octopus.DataExporter.Library.Tools
 
                 // The executable is found by its relative name. The URI is quoted so that one
                 // containing spaces still arrives as a single argument.
-                ProcessStartInfo fileWritter = new ProcessStartInfo("Octopus.FileWriter.exe", string.Format("\"{0}\"", serviceUri));
-                Process fileWritterProcess = new Process();
-                fileWritterProcess.StartInfo = fileWritter;
+                ProcessStartInfo fileWriterStartInfo = new ProcessStartInfo("Octopus.FileWriter.exe", string.Format("\"{0}\"", serviceUri));
+                Process fileWriterProcess = new Process();
+                fileWriterProcess.StartInfo = fileWriterStartInfo;
 
-                fileWritterProcess.Start();
+                fileWriterProcess.Start();
                 SharedObject.WaitOne();
                 // A failure status becomes an exception whose message ends with the status name,
                 // for example "OutOfMemory".

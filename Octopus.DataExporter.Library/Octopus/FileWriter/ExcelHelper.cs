@@ -63,7 +63,7 @@ namespace Octopus.FileWriter
             //设置列宽
             worksheet.DefaultColWidth = 20;
             //定义列
-            int columIndex = 1;
+            int columnIndex = 1;
             // Row 1 holds the header, so data starts at row 2; EPPlus indexes both rows and
             // columns from 1.
             int rowIndex = 1;
@@ -71,7 +71,7 @@ namespace Octopus.FileWriter
             foreach (DataColumn column in table.Columns)
             {
                 //field name
-                var cell = worksheet.Cells[1, columIndex];
+                var cell = worksheet.Cells[1, columnIndex];
                 //填充颜色  
                 cell.Style.Fill.PatternType = (ExcelFillStyle.Solid);
                 // Only header cells get the light gray fill and thin gray border; data cells only
@@ -80,14 +80,14 @@ namespace Octopus.FileWriter
                 //边框  
                 cell.Style.Border.BorderAround(ExcelBorderStyle.Thin, Color.Gray);
                 //字段名  
-                worksheet.Cells[1, columIndex].Value = column.ColumnName;
-                columIndex++;
+                worksheet.Cells[1, columnIndex].Value = column.ColumnName;
+                columnIndex++;
             }
             rowIndex++;
             //写入内容
             foreach (DataRow row in table.Rows)
             {
-                columIndex = 1;
+                columnIndex = 1;
                 foreach (DataColumn column in table.Columns)
                 {
                     // DBNull values are skipped so the cell stays empty rather than holding the
@@ -96,10 +96,10 @@ namespace Octopus.FileWriter
                     {
                         // The value object is stored as it is, so a number in the table stays a
                         // number in the sheet rather than text.
-                        worksheet.Cells[rowIndex, columIndex].Value = row[column.ColumnName];
+                        worksheet.Cells[rowIndex, columnIndex].Value = row[column.ColumnName];
                     }
-                    worksheet.Cells[rowIndex, columIndex].Style.Font.Size = 9;
-                    columIndex++;
+                    worksheet.Cells[rowIndex, columnIndex].Style.Font.Size = 9;
+                    columnIndex++;
                 }
                 rowIndex++;
             }
