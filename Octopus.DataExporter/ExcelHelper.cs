@@ -109,8 +109,7 @@ namespace Octopus.DataExporter
             // but not the .xlsx output.
             var adapter = new ReportExporters.Common.Adapters.DataViewReportDataAdapter(table.DefaultView);
             var exporter = new ReportExporters.WinForms.WinFormsReportExporter(adapter);
-            var stream = exporter.ExportToXls();
-            return stream;
+            return exporter.ExportToXls();
         }
 
         /// <summary>

@@ -16,11 +16,11 @@ namespace Octopus.DataExporter
         private ExportDataPresenter _presenter;
         private bool _isFinished;
 
-        public Form_ExportData(string taskId, string taskName, string target, SourceType source,FileType fileType, ITaskDataFetcher fecther)
+        public Form_ExportData(string taskId, string taskName, string target, SourceType source,FileType fileType, ITaskDataFetcher fetcher)
         {
             InitializeComponent();
 
-            this._presenter = new ExportDataPresenter(this, taskId, taskName, target, source, fileType, fecther);
+            this._presenter = new ExportDataPresenter(this, taskId, taskName, target, source, fileType, fetcher);
 
             //Set Icon
             this.Icon = Properties.Resources.app;

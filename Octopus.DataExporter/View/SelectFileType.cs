@@ -33,7 +33,7 @@ namespace Octopus.DataExporter.View
 
         private Form_ExportData _exportForm;
 
-        private ITaskDataFetcher _fecther;
+        private ITaskDataFetcher _fetcher;
 
         private bool _excludeDuplicate;
 
@@ -68,14 +68,14 @@ namespace Octopus.DataExporter.View
                 this.Radio_AllData.Visible = this.Radio_UnexportedData.Visible = false;
                 this.Label_ExportLocalData.Visible = true;
                 this.ordb_Plugin1Auto.Visible = this.ordb_Plugin2Auto.Visible = false;//本地数据只支持手动插件，不支持自动插件，所以只需要隐藏自动插件控件
-                _fecther = new TaskLocalDataFatcher(_excludeDuplicate, _taskId);
+                _fetcher = new TaskLocalDataFatcher(_excludeDuplicate, _taskId);
             }
             else
             {
                 this.Radio_AllData.Visible = true;
                 this.Radio_UnexportedData.Visible = true;
                 this.Label_ExportLocalData.Visible = false;
-                _fecther = new TaskRemoteDataFetcher(_taskId);
+                _fetcher = new TaskRemoteDataFetcher(_taskId);
             }
 
             this.Localize();
@@ -208,7 +208,7 @@ namespace Octopus.DataExporter.View
 
                 // _target here is still the previous choice, or "./" on the first run. The real
                 // path is assigned to Presenter.FileName once SelectTarget returns.
-                _exportForm = new Form_ExportData(this._taskId, this._taskName, this._target, this._sourceType, this._fileType, this._fecther);
+                _exportForm = new Form_ExportData(this._taskId, this._taskName, this._target, this._sourceType, this._fileType, this._fetcher);
                 int exportStrategyCount = _exportForm.Presenter.GetExportStrategy();
                 if (exportStrategyCount <= 0)
                 {
@@ -348,12 +348,12 @@ namespace Octopus.DataExporter.View
         {
             // Any failure to open the file exclusively for writing counts as in use. This includes
             // a missing file or denied access, not only a lock held by another program.
-            bool brtn = true;
+            bool inUse = true;
             System.IO.FileStream fs = null;
             try
             {
                 fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Write, System.IO.FileShare.None);
-                brtn = false;
+                inUse = false;
             }
             catch
             {
@@ -365,7 +365,7 @@ namespace Octopus.DataExporter.View
                     fs.Close();
                 }
             }
-            if (brtn)
+            if (inUse)
             {
                 if (OctopusMessageBox.Show(Resources.Properties.Resources.WarningMessage, Resources.Properties.Resources.FileBeingInUseOK2Continue,
                     UIFramework.Forms.MessageType.YesOrNo, Resources.Properties.Resources.OkTxt, Resources.Properties.Resources.CancelExporting) == DialogResult.Yes)
@@ -376,10 +376,10 @@ namespace Octopus.DataExporter.View
                 }
                 else
                 {
-                    return brtn;
+                    return inUse;
                 }
             }
-            return brtn;
+            return inUse;
         }
 
         private void LoadPlugins()
@@ -410,19 +410,19 @@ namespace Octopus.DataExporter.View
 
                     if (enablePlugins.Count > 1)
                     {
-                        PluginDetail auto = enablePlugins[1];
-                        DataExportPlugin exporter2 = PluginSystem.GetExporter(auto.Name);
-                        if (exporter2.AutoExportPlugin != null && this._sourceType != SourceType.Local)
+                        PluginDetail secondPluginDetail = enablePlugins[1];
+                        DataExportPlugin secondExporter = PluginSystem.GetExporter(secondPluginDetail.Name);
+                        if (secondExporter.AutoExportPlugin != null && this._sourceType != SourceType.Local)
                         {
                             ordb_Plugin2Auto.Visible = true;
-                            ordb_Plugin2Auto.Text = string.Format(Octopus.Resources.Properties.Resources.Automatic, auto.DisplayName);
-                            ordb_Plugin2Auto.Tag = exporter2.AutoExportPlugin;
+                            ordb_Plugin2Auto.Text = string.Format(Octopus.Resources.Properties.Resources.Automatic, secondPluginDetail.DisplayName);
+                            ordb_Plugin2Auto.Tag = secondExporter.AutoExportPlugin;
                         }
-                        if (exporter2.ManualExportPlugin != null)
+                        if (secondExporter.ManualExportPlugin != null)
                         {
                             ordb_Plugin2Manully.Visible = true;
-                            ordb_Plugin2Manully.Text = auto.DisplayName;
-                            ordb_Plugin2Manully.Tag = exporter2.ManualExportPlugin;
+                            ordb_Plugin2Manully.Text = secondPluginDetail.DisplayName;
+                            ordb_Plugin2Manully.Tag = secondExporter.ManualExportPlugin;
                         }
                     }
                 }
@@ -555,11 +555,11 @@ namespace Octopus.DataExporter.View
                 // LoadDataPaged.
                 if (_sourceType == SourceType.ServerAndNotExported)
                 {
-                    _fecther.LoadNotExportedDataPaged(pageNumber, pageSize, ds, ref total, markAsExported);
+                    _fetcher.LoadNotExportedDataPaged(pageNumber, pageSize, ds, ref total, markAsExported);
                 }
                 else
                 {
-                    _fecther.LoadDataPaged(pageNumber, pageSize, ds, ref total, markAsExported);
+                    _fetcher.LoadDataPaged(pageNumber, pageSize, ds, ref total, markAsExported);
                 }
                 // total is pinned to the value reported by the first call on this instance. Every
                 // later page reports that same figure, whatever the fetcher returns for it.
@@ -585,7 +585,7 @@ namespace Octopus.DataExporter.View
 
         public List<DataColumn> GetSchema()
         {
-            var list = _fecther.GetSchema(_sourceType);
+            var list = _fetcher.GetSchema(_sourceType);
 
             // Names from the comma list are appended when no schema column matches exactly. The
             // match is case-sensitive and names are not trimmed. Example: schema A,B with "B,C,C"
@@ -609,7 +609,7 @@ namespace Octopus.DataExporter.View
 
         public void Finished()
         {
-            _fecther.ExportFinished();
+            _fetcher.ExportFinished();
         }
 		
 		public void SaveConfig(ExportConfig config)
