@@ -22,7 +22,7 @@ namespace Octopus.LocalStorage
         /// Index name is checked in sqlite_master before creation, so it must stay stable across
         /// versions.
         /// </summary>
-        private static readonly string _queryIndexName1 = _taskFileTableName + "_taskid_status_isduplicated";
+        private static readonly string _queryIndexName = _taskFileTableName + "_taskid_status_isduplicated";
 
         public TaskFileStorage()
             : base(SqlLiteSetting.DatabaseFile, SqlLiteSetting.DatabasePassword, CreateTable)
@@ -189,13 +189,13 @@ namespace Octopus.LocalStorage
                 using (innerConn)
                 {
                     innerConn.Open();
-                    var checkIndexExistQuery = string.Format(@"SELECT 1 FROM sqlite_master WHERE type = 'index' AND name = '{0}'", _queryIndexName1);
+                    var checkIndexExistQuery = string.Format(@"SELECT 1 FROM sqlite_master WHERE type = 'index' AND name = '{0}'", _queryIndexName);
                     var isIndexExists = innerConn.Query<int>(checkIndexExistQuery, new
                     {
                         TableName = _taskFileTableName
                     }).Any();
 
-                    var sql = string.Format("CREATE INDEX {0} ON {1}(TaskId,Status,IsDuplicated);", _queryIndexName1,_taskFileTableName);
+                    var sql = string.Format("CREATE INDEX {0} ON {1}(TaskId,Status,IsDuplicated);", _queryIndexName,_taskFileTableName);
                     if (!isIndexExists)
                     {
                         innerConn.Execute(sql);
