@@ -90,7 +90,7 @@ namespace Octopus.Plugin.OfficialExport2DB
             int pageSize = 100;
             int partNumber = 0;
             int totalPartNumber = 0;
-            bool isFrist = true;
+            bool isFirst = true;
             for (; ; )
             {
                 try
@@ -112,10 +112,10 @@ namespace Octopus.Plugin.OfficialExport2DB
                         }
                         return;
                     }
-                    if (isFrist)
+                    if (isFirst)
                     {
                         totalPartNumber = partNumber;
-                        isFrist = false;
+                        isFirst = false;
                     }
                     // An empty page skips ahead until pageIndex*pageSize goes past the total, for
                     // example after page 4 when the total is 350.

@@ -74,11 +74,11 @@ namespace Octopus.Plugin.OfficialExport2DB
                                             // or "tinyint" all qualify.
                                             if (source.Columns.Contains(item.SourceField) && !string.IsNullOrEmpty(item.TargetFieldType))
                                             {
-                                                string filedType = item.TargetFieldType.ToLower();
-                                                if (filedType.Contains("date") || filedType.Contains("time") || filedType.Contains("int")
-                                                        || filedType.Contains("number") || filedType.Contains("float") || filedType.Contains("double")
-                                                        || filedType.Contains("bit") || filedType.Contains("money")
-                                                        || filedType.Contains("decimal") || filedType.Contains("year") || filedType.Contains("numeric") || filedType.Contains("real"))
+                                                string fieldType = item.TargetFieldType.ToLower();
+                                                if (fieldType.Contains("date") || fieldType.Contains("time") || fieldType.Contains("int")
+                                                        || fieldType.Contains("number") || fieldType.Contains("float") || fieldType.Contains("double")
+                                                        || fieldType.Contains("bit") || fieldType.Contains("money")
+                                                        || fieldType.Contains("decimal") || fieldType.Contains("year") || fieldType.Contains("numeric") || fieldType.Contains("real"))
                                                 {
                                                     // This rewrites the caller's DataTable in place; on
                                                     // a retry the already-nulled cells simply pass
@@ -220,11 +220,11 @@ namespace Octopus.Plugin.OfficialExport2DB
                         if (!string.IsNullOrEmpty(item.TargetFieldType)
                             && string.IsNullOrEmpty(value))
                         {
-                            string filedType = item.TargetFieldType.ToLower();
-                            if (filedType.Contains("date") || filedType.Contains("time") || filedType.Contains("int")
-                                    || filedType.Contains("number") || filedType.Contains("float") || filedType.Contains("double")
-                                    || filedType.Contains("bit") || filedType.Contains("money")
-                                    || filedType.Contains("decimal") || filedType.Contains("year") || filedType.Contains("numeric") || filedType.Contains("real"))
+                            string fieldType = item.TargetFieldType.ToLower();
+                            if (fieldType.Contains("date") || fieldType.Contains("time") || fieldType.Contains("int")
+                                    || fieldType.Contains("number") || fieldType.Contains("float") || fieldType.Contains("double")
+                                    || fieldType.Contains("bit") || fieldType.Contains("money")
+                                    || fieldType.Contains("decimal") || fieldType.Contains("year") || fieldType.Contains("numeric") || fieldType.Contains("real"))
                             {
                                 //目标字段为数字或日期类型
                                 //这是当源数据为空字符串时，直接写入目标字段会出错
