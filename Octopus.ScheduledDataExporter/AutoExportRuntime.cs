@@ -25,10 +25,10 @@ namespace Octopus.ScheduledDataExporter
         public AutoExportRuntime(string taskId)
         {
             this._taskId = taskId;
-            _fecther = new TaskRemoteDataFetcher(_taskId);
+            _fetcher = new TaskRemoteDataFetcher(_taskId);
         }
 
-        private ITaskDataFetcher _fecther;
+        private ITaskDataFetcher _fetcher;
 
         /// <summary>
         /// Fetches one page of 100 rows that are not yet exported. Each failure is logged and
@@ -50,7 +50,7 @@ namespace Octopus.ScheduledDataExporter
                     // resets it.
                     ok = true;
                     DataSet ds = new DataSet();
-                    _fecther.LoadNotExportedDataPaged(pageNumber, times, ds, ref total, markAsExported);
+                    _fetcher.LoadNotExportedDataPaged(pageNumber, times, ds, ref total, markAsExported);
                     return ds.Tables[0];
                 }
                 catch (Exception e)
@@ -74,7 +74,7 @@ namespace Octopus.ScheduledDataExporter
 
         public void Finished()
         {
-            _fecther.ExportFinished();
+            _fetcher.ExportFinished();
         }
 
         public void SaveConfig(ExportConfig config)

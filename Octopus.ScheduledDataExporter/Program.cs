@@ -29,13 +29,10 @@ namespace Octopus.ScheduledDataExporter
 
                 var username = args[0];
 
-                var sid = args[1];
+                var sessionId = args[1];
 
-                CultureInfo ci =null;
-                ci = new CultureInfo("zh-CN");
-              
                 // The UI culture is fixed to zh-CN whatever the system setting.
-                Thread.CurrentThread.CurrentUICulture = ci;
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("zh-CN");
 
                 // Offline at start-up ends the process before a token is requested.
                 if (!TokenManager.IsConnectInternet())
@@ -44,7 +41,7 @@ namespace Octopus.ScheduledDataExporter
                     Environment.Exit(0);
                 }
 
-                TokenManager.GetToken(username, sid);
+                TokenManager.GetToken(username, sessionId);
 
 
                 // Started before the form exists. Messages that arrive earlier find CurrentForm
