@@ -7,7 +7,7 @@ using System.Drawing.Drawing2D;
 namespace Octopus.UIFramework.Controls
 {
     /// <summary>
-    /// Draws curPic, set through Picture, with rounded corners and a border. The Image property is
+    /// Draws currentPicture, set through Picture, with rounded corners and a border. The Image property is
     /// shadowed and not used for drawing.
     /// </summary>
     public class CirclePictureBox : System.Windows.Forms.PictureBox
@@ -15,7 +15,7 @@ namespace Octopus.UIFramework.Controls
         /// <summary>
         /// 当前显示的图片信息
         /// </summary>
-        Image curPic;
+        Image currentPicture;
         /// <summary>
         /// 圆角半径,为 0 表示普通的 PictureBox
         /// </summary>
@@ -52,12 +52,12 @@ namespace Octopus.UIFramework.Controls
         {
             get
             {
-                return curPic;
+                return currentPicture;
             }
             set
             {
                 // A repaint is requested, so the new picture shows at once.
-                curPic = value;
+                currentPicture = value;
                 this.Invalidate();
             }
         }
@@ -123,7 +123,7 @@ namespace Octopus.UIFramework.Controls
             {
                 // Reducing the radius when the border grows keeps it within the width left inside
                 // the borders. For width 40 and size 5 the radius is capped at 30.
-                int v1 = this.Width - value * 2;
+                int widthInsideBorders = this.Width - value * 2;
                 if (value <= 0)
                 {
                     // A zero or negative size disables the border without adjusting the radius.
@@ -131,9 +131,9 @@ namespace Octopus.UIFramework.Controls
                 }
                 else
                 {
-                    if (cornerRadius > v1)
+                    if (cornerRadius > widthInsideBorders)
                     {
-                        cornerRadius = v1;
+                        cornerRadius = widthInsideBorders;
                     }
                     borderSize = value;
                 }
@@ -170,7 +170,7 @@ namespace Octopus.UIFramework.Controls
             SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
             SetStyle(ControlStyles.ResizeRedraw, true);
 
-            // StretchImage applies only to base painting, which is used when curPic is null.
+            // StretchImage applies only to base painting, which is used when currentPicture is null.
             SizeMode = PictureBoxSizeMode.StretchImage;
             cornerRadius = 1;
 
@@ -195,11 +195,11 @@ namespace Octopus.UIFramework.Controls
         /// <param name="pe"></param>
         protected override void OnPaint(PaintEventArgs pe)
         {
-            if (cornerRadius > 0 && curPic != null)//判断有效性(是否可以使用怎样的方式重绘)
+            if (cornerRadius > 0 && currentPicture != null)//判断有效性(是否可以使用怎样的方式重绘)
             {
                 // The border thickness passed is borderSize + 1, so a BorderSize of 0 still draws
                 // a 1-pixel edge.
-                Elipse.Apply(pe.Graphics, this.ClientRectangle, cornerRadius, borderColor, borderSize + 1, curPic);
+                Elipse.Apply(pe.Graphics, this.ClientRectangle, cornerRadius, borderColor, borderSize + 1, currentPicture);
             }
             else
             {

@@ -23,7 +23,7 @@ namespace Octopus.UIFramework.Controls
         private Color m_leftImageBackColor = Color.FromArgb(243, 243, 245);   //左边图片的背景色
         private Color m_textColor = Color.FromArgb(34, 34, 34);   //文本控件的颜色
         private Color m_hoverTextColor = Color.FromArgb(34, 34, 34);   //文本控件鼠标经过的颜色
-        private int rcorner = 0;//圆角参数
+        private int borderRadius = 0;//圆角参数
         private Image tmpLeftImage = null;
         private bool toggle = true;
 
@@ -121,11 +121,11 @@ namespace Octopus.UIFramework.Controls
         {
             set
             {
-                rcorner = value;
+                borderRadius = value;
             }
             get
             {
-                return rcorner;
+                return borderRadius;
             }
         }
 

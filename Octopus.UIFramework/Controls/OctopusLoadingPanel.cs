@@ -141,9 +141,9 @@ namespace Octopus.UIFramework.Controls
                     backgroundColor = this.BackColor;
                 }
                 // Paint the background
-                using (Brush bkgrBrush = new SolidBrush(backgroundColor))
+                using (Brush backgroundBrush = new SolidBrush(backgroundColor))
                 {
-                    e.Graphics.FillRectangle(bkgrBrush, 0, 0, w, h);
+                    e.Graphics.FillRectangle(backgroundBrush, 0, 0, w, h);
                 }
             }
             isNotExecuted = false;

@@ -260,7 +260,7 @@ namespace Octopus.UIFramework.Controls
             {
                 // Equal to Value / Maximum * 100, and assumes Minimum is 0. For Value 30 and
                 // Maximum 120 this gives 25. A Maximum of 0 gives NaN or infinity.
-                return (1.0 - ((double)(this.Maximum - this.Value) / (double)this.Maximum)) * 100;
+                return (1.0 - ((double)(this.Maximum - this.Value) / this.Maximum)) * 100;
             }
         }
 
@@ -272,7 +272,7 @@ namespace Octopus.UIFramework.Controls
         {
             get
             {
-                return 1.0 - ((double)(this.Maximum - this.Value) / (double)this.Maximum);
+                return 1.0 - ((double)(this.Maximum - this.Value) / this.Maximum);
             }
         }
 
@@ -300,7 +300,7 @@ namespace Octopus.UIFramework.Controls
             {
                 // Scales Value onto the drawable width. For Value 50, Maximum 100 and BarWidth 200
                 // this gives 100 pixels.
-                return (double)this.Value / (double)Maximum * this.BarWidth;
+                return (double)this.Value / Maximum * this.BarWidth;
             }
         }
         /// <summary>
@@ -312,7 +312,7 @@ namespace Octopus.UIFramework.Controls
             {
                 // The marquee block is a third of the drawable width. For BarWidth 200 it is 66
                 // pixels after truncation.
-                return (int)(this.BarWidth / 3);
+                return this.BarWidth / 3;
             }
         }
 

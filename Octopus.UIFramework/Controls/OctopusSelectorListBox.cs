@@ -117,9 +117,9 @@ namespace Octopus.UIFramework.Controls
                 foreColor = _pressForeColor;
             }
 
-            using (var bkgdBrush = new SolidBrush(backColor))
+            using (var backgroundBrush = new SolidBrush(backColor))
             {
-                e.Graphics.FillRectangle(bkgdBrush, new Rectangle(e.Bounds.Left, e.Bounds.Top, e.Bounds.Width, e.Bounds.Height));
+                e.Graphics.FillRectangle(backgroundBrush, new Rectangle(e.Bounds.Left, e.Bounds.Top, e.Bounds.Width, e.Bounds.Height));
             }
 
             var text = GetItemText(Items[e.Index]);
