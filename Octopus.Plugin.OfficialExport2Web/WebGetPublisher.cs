@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Net;
 
 namespace Octopus.Plugin.OfficialExport2Web
 {
@@ -33,7 +34,7 @@ namespace Octopus.Plugin.OfficialExport2Web
                     // One request is sent per row, in table order. An exception stops the
                     // remaining rows, and rows already sent stay sent.
                     string response= HttpAgent.Get(data, address,encode);
-                    render.Display(200,response);
+                    render.Display((int)HttpStatusCode.OK, response);
                 }
             }
         }
