@@ -18,7 +18,7 @@ namespace Octopus.Plugin.OfficialExport2DB
                 case DatabaseType.Oracle:
                     return new OracleExporter();
                 default:
-                    // Nothing offers Access, and the first commit holds no exporter for it.
+                    // Nothing offers Access, and the plug-in holds no exporter for it.
                     throw new NotSupportedException(type.ToString());
             }
         }
