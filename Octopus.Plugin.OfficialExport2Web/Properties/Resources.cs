@@ -3,7 +3,7 @@ using System.Drawing;
 namespace Octopus.Plugin.OfficialExport2Web.Properties
 {
     /// <summary>
-    /// The wizard's button images; blank placeholders, the first commit holds no image files.
+    /// The wizard's button images; blank placeholders, as the plug-in ships no image files.
     /// </summary>
     internal class Resources
     {
