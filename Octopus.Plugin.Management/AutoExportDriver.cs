@@ -1,5 +1,5 @@
 /*
- * Runs one automatic exporter on an hourly schedule. StartSchelule looks up the registered
+ * Runs one automatic exporter on an hourly schedule. StartSchedule looks up the registered
  * exporter by the config's plugin type and builds a one-shot timer with the scheduled interval. It
  * then runs the first export at once. Each run restarts the timer when it ends, so the next run
  * begins a full interval after the previous one finishes, and runs do not overlap. Every run
@@ -27,7 +27,7 @@ namespace Octopus.Plugin.Management
             _runtime = runtime;
         }
         
-        public void StartSchelule(ExportConfig config)
+        public void StartSchedule(ExportConfig config)
         {
             // If no exporter of this type is registered, or it is not an IAutoExportPlugin,
             // nothing is scheduled and StopSchedule later finds no timer.
@@ -50,13 +50,9 @@ namespace Octopus.Plugin.Management
                         throw new NotSupportedException();
                 }
                 
-                // The first export runs on its own thread, so StartSchelule returns without
+                // The first export runs on its own thread, so StartSchedule returns without
                 // waiting, and the timer is first started only when that run ends.
-                ThreadStart th = () =>
-                {
-                    taskTimer_Elapsed(_timer, null);
-                };
-                new Thread(th).Start();
+                new Thread(() => taskTimer_Elapsed(_timer, null)).Start();
                 LogHelper.LogInfo(string.Format("Auto Exporter {0} Started", _config.Name));
             }
         }

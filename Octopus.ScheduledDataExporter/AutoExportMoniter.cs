@@ -68,8 +68,8 @@ namespace Octopus.ScheduledDataExporter
         {
             // The runtime's task id comes from config.Source, which SaveConfig stamps.
             AutoExportDriver driver = new AutoExportDriver(new AutoExportRuntime(config.Source));
-            driver.StartSchelule(config);
-            // The driver is recorded only after StartSchelule returns. If that throws, the id
+            driver.StartSchedule(config);
+            // The driver is recorded only after StartSchedule returns. If that throws, the id
             // stays free for a later start.
             _allExporters[config.ConfigId] = driver;
         }
